@@ -1,5 +1,3 @@
-using System;
-using UnityEngine;
 using UnityEngine.Purchasing;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener

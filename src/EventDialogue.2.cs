@@ -1,20 +1,11 @@
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 
 /// <summary>
 /// Plays the four-chapter weekly event for company 14 and npc_30, one line per call. Progress is
 /// kept in the GameManager passed in, not in this class.
 /// </summary>
-public class EventDialogue
+public partial class EventDialogue
 {
-	/// <summary>
-	/// Set to 1 only when a chapter had to force music on because the BGM option was 0. Each
-	/// chapter's closing case reads it to undo that. It is an instance field, so the flag lasts
-	/// across calls only while the same EventDialogue instance is used for the whole chapter.
-	/// </summary>
-	int bgm_on;
-
 	#region 주간이벤트-심해의 백은(Event_Dialog_Company_114)
 
 	/// <summary>

@@ -1,7 +1,4 @@
-using Boomlagoon.JSON;
-using GameVariable;
 using UnityEngine;
-using JsonFx.Json;
 
 
 public partial class EventDialogue : MonoBehaviour

@@ -1,22 +1,7 @@
 using UnityEngine;
-using JsonFx.Json;
-using UnityEngine.Purchasing;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
-using YoutubeUnity;
 
 
 public partial class EventDialogue {
-
-
-
-	/// <summary>
-	/// Set to 1 only when a step's opening line finds BGM_Option at 0 and switches music on with
-	/// BGM_Opt. The closing line toggles it back and clears the flag, so music the player had off
-	/// stays off after the event. The field lives on the instance, so leaving before the last line
-	/// keeps it at 1 into the next event played here.
-	/// </summary>
-	int bgm_on;
 
 
 

@@ -1,27 +1,7 @@
 using UnityEngine;
-using UnityEngine.UI;
-#if UNITY_EDITOR
-using UnityEditor;
-#endif
-using System;
 using UnityEngine.Advertisements;
-using System.Security.Cryptography;
-using System.Linq;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
-using JsonFx.Json;
 using UnityEngine.Purchasing;
-using UnityEngine.SocialPlatforms;
-#if USING_UNITY_ANALYTICS
-using UnityEngine.Analytics;
-#endif
 
-#if UNITY_IPHONE
-using NotificationServices = UnityEngine.iOS.NotificationServices;
-using DeviceTokenListener = UnityEngine.iOS.DeviceTokenListener;
-using NotificationType = UnityEngine.iOS.NotificationType;
-using LocalNotification = UnityEngine.iOS.LocalNotification;
-#endif
 		
 		
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {

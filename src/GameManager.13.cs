@@ -1,10 +1,6 @@
 using System;
 using UnityEngine;
-using UnityEngine.Advertisements;
-using UnityEngine.UI;
-using JsonFx.Json;
 using UnityEngine.Purchasing;
-using YoutubeUnity;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

@@ -1,9 +1,5 @@
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
-using JsonFx.Json;
-using System;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 

@@ -1,14 +1,7 @@
 using UnityEngine;
-using UnityEngine.UI;
 
-using UnityEngine.Advertisements;
 
-using JsonFx.Json;
-using Newtonsoft.Json;
-using System;
-using System.Security.Cryptography;
 
-using UnityEngine.SceneManagement;
 
 using UnityEngine.Purchasing;
 

@@ -1,8 +1,4 @@
-using System;
-using Newtonsoft.Json;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 public partial class GameManager : Dalronor.EventHandler, UnityEngine.Purchasing.IStoreListener {
   /// <summary>

@@ -1,9 +1,5 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
-using Newtonsoft.Json;
-using UnityEngine.Advertisements;
-using Dalronor;
 #if !NO_UNITY
 using UnityEngine.Purchasing;
 #endif

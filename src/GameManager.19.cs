@@ -1,15 +1,7 @@
 using System;
-using UnityEngine.Advertisements;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.SocialPlatforms.GameCenter;
-using Dalronor;
-using YoutubeUnity;
-using UnityEngine.UI;
 
-#if UNITY_EDITOR
-using UnityEditor;
-#endif
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

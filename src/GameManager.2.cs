@@ -5,13 +5,7 @@ using System;
 using System.IO;
 using System.Text;
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using System.Reflection.Emit;
-using JsonFx.Json;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

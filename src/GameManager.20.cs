@@ -1,11 +1,8 @@
 using UnityEngine;
 
-using UnityEngine.UI;
-using UnityEngine.EventSystems;
 
 using System;
 
-using Dalronor;
 
 using UnityEngine.Purchasing;
 

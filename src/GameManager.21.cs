@@ -1,5 +1,4 @@
 using System;
-using JsonFx.Json;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;

@@ -1,13 +1,6 @@
 using UnityEngine;
-using UnityEngine.UI;
-using JsonFx.Json;
 using System;
-using Stores;
-using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using YoutubeUnity;
-using Google2u;
-using Newtonsoft.Json;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

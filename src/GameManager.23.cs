@@ -1,12 +1,6 @@
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
-using CodeStage.AntiCheat.ObscuredTypes;
-using CodeStage.AntiCheat.Storage;
 using System;
-using JsonFx.Json;
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 
 
 public partial class GameManager : Dalronor.EventHandler , IStoreListener

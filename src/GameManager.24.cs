@@ -1,19 +1,4 @@
-using UnityEngine;
-using System;
-using System.Security.Cryptography;
-using System.Net.Sockets;
-using JsonFx.Json;
-using Newtonsoft.Json;
-using JsonFx.Serialization;
-using JsonFx.Serialization.Resolvers;
-using JsonFx.Json.Resolvers;
-using UnityEngine.SocialPlatforms;
-using GreenHat;
-using UnityEngine.UI;
-using YoutubeUnity;
-using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using AudioSourceExtensions = GreenHat.AudioSourceExtensions;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

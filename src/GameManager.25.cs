@@ -1,16 +1,7 @@
-using System;
-using JsonFx.Json;
-using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.UI;
-using Tacticsoft;
 
-using BestHTTP;
 
-using base_nanum;
-using Newtonsoft.Json.Serialization;
-using Newtonsoft.Json.Linq;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 

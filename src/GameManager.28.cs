@@ -1,13 +1,6 @@
 using UnityEngine;
 using System;
-using UnityEngine.SocialPlatforms;
-using System.Timers;
-using UnityEngine.EventSystems;
-using PolyAndCode.UI;
-using UnityEngine.UI;
 using UnityEngine.Purchasing;
-using YoutubePlayer;
-using YoutubePlayer.Example;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 	//----------------- NPC비서 승진 -----------------//

@@ -1,16 +1,9 @@
-using System;
 using UnityEngine;
 
-using Dalronor;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
-using System.Security;
-using System.Security.Cryptography;
 
 using UnityEngine.Purchasing;
 
-using mmm;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

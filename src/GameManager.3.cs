@@ -1,11 +1,7 @@
 using System;
-using System.Text;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using System.Collections.Generic;
-using Newtonsoft.Json;
 
 using UnityEngine.Purchasing;
 

@@ -1,34 +1,9 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.Purchasing;
-using Newtonsoft.Json;
 using System;
-using Dalronor;
-using UnityEngine.Networking;
-using UnityEngine.UI;
 
-public partial class GameManager : EventHandler, IStoreListener
+public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {
-    /// <summary>
-    /// Holds the gem balance and the current Manager id, both changed by the purchase and recovery
-    /// methods below.
-    /// </summary>
-    public GameData gamedata { get; set; }
-
-    /// <summary>
-    /// Passed to SecretaryInfo after each purchase so the house view is redrawn with the new outfit
-    /// or manager.
-    /// </summary>
-    public GameObject House_Panel;
-
-    public GameObject SecretaryInfo_Panel;
-
-    /// <summary>
-    /// Indexed directly with fixed numbers up to 3763, so the array must hold at least 3764 entries
-    /// or these methods throw IndexOutOfRangeException.
-    /// </summary>
-    public string[] TextData;
-
     /// <summary>
     /// Buys one outfit stage for one npc with gems. Both the npc id and the stage (1 to 4) are read
     /// as text from child labels of SecrePanel. The stage picks the matching Price_n, GemOpen_n and
@@ -869,12 +844,6 @@ public partial class GameManager : EventHandler, IStoreListener
     }
 
     /// <summary>
-    /// Secretary_Recovery writes to fixed positions 2, 5, 7, 9, 12 and 16, so the array needs at
-    /// least 17 elements.
-    /// </summary>
-    public Company[] company;
-
-    /// <summary>
     /// For a fixed 20 gems this sets the npc's feeling to 0, sets its event step back to a per-npc
     /// value, and switches the info panel from the fail button to the guide label.
     /// </summary>
@@ -1057,31 +1026,4 @@ public partial class GameManager : EventHandler, IStoreListener
         
     }
 
-   
-    /// <summary>
-    /// Each field is named by the id that appears in NpcNum_Label, in the switch cases and in
-    /// gamedata.Manager. Adding an npc means adding a case wherever that id must be handled.
-    /// </summary>
-    public Npc npc_1;
-    public Npc npc_3;
-    public Npc npc_4;
-    public Npc npc_5;
-    public Npc npc_8;
-    public Npc npc_9;
-    public Npc npc_11;
-    public Npc npc_12;
-    public Npc npc_13;
-    public Npc npc_23;
-    public Npc npc_25;
-    public Npc npc_27;
-    public Npc npc_96;
-
-    public Npc npc_28;
-    public Npc npc_29;
-
-    /// <summary>
-    /// npc_30 has outfit cases for stages 1 and 2 but no branch in Secretary_Recovery.
-    /// </summary>
-    public Npc npc_30;
-    public Npc npc_31;
 }

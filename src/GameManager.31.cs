@@ -1,6 +1,4 @@
 using UnityEngine;
-using System;
-using Dalronor;
 using UnityEngine.Purchasing;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {

@@ -1,14 +1,4 @@
 using UnityEngine;
-using System;
-using JsonFx.Json;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using UnityEngine.Advertisements;
-using YoutubeUnity;
-using UnityEngine.Purchasing.Security;
-#if UNITY_ANDROID
-using GooglePlayGames.BasicApi;
-#endif
 using UnityEngine.Purchasing;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using JsonFx.Json;
-using YoutubeUnity;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

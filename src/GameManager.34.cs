@@ -1,8 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using UnityEngine.Purchasing;
-using System.Security.Cryptography.X509Certificates;
-using YoutubeUnity;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
-using JsonFx.Json;
 using Dalronor;
-using YoutubeUnity;
 public partial class GameManager : EventHandler, UnityEngine.Purchasing.IStoreListener
 {
     public void Manager_Set()

@@ -1,16 +1,5 @@
-using UnityEngine;
-using Dalronor;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
-using TapjoyUnity;
-using JsonFx.Json;
-using System;
-using Mkey;
 using UnityEngine.Purchasing;
-using Newtonsoft.Json;
-using VideoTutorial;
-public partial class GameManager : EventHandler, IStoreListener
+public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {
 	/// <summary>
 	/// Toggles the story gallery. A call while the panel is hidden pauses the game and rebuilds

@@ -1,10 +1,4 @@
-using UnityEngine;
-using UnityEngine.UI;
-using System;
-using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using Stores;
-using Newtonsoft.Json;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 	/// <summary>

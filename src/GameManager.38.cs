@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System;
 
 public partial class GameManager : Dalronor.EventHandler {

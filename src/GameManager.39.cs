@@ -1,5 +1,3 @@
-using UnityEngine;
-using System;
 using UnityEngine.Purchasing;
 using System.Collections.Generic;
 
@@ -132,14 +130,6 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         return true;
     }
 
-    /// <summary>
-    /// Unity calls this when the app is paused or backgrounded, so progress is saved before the OS
-    /// may kill the process.
-    /// </summary>
-    void OnApplicationPause()
-    {
-        SaveData();
-    }
     // Product identifiers for all products capable of being purchased: "convenience" general identifiers for use with Purchasing, and their store-specific identifier counterparts 
     // for use with and outside of Unity Purchasing. Define store-specific identifiers also on each platform's publisher dashboard (iTunes Connect, Google Play Developer Console, etc.)
 

@@ -1,18 +1,11 @@
 using System;
 using UnityEngine;
-using Dalronor;
-using UnityEngine.SocialPlatforms;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
-using Newtonsoft.Json;
 
 
 
-public partial class GameManager : EventHandler, IStoreListener
+public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {
 
     public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Purchasing;
-using JsonFx;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 

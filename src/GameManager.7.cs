@@ -1,16 +1,6 @@
 using UnityEngine;
 using System;
-using System.Text;
 using UnityEngine.Purchasing;
-using BestHTTP;
-using CodeStage.AntiCheat.Storage;
-using Newtonsoft.Json;
-using MiniJSON;
-using UnityEngine.Advertisements;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
-using YoutubeUnity;
-using UnityEngine.UI;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

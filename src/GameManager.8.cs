@@ -1,8 +1,4 @@
-using UnityEngine;
-using UnityEngine.UI;
 using System;
-using System.Text;
-using Dalronor;
 using UnityEngine.Purchasing;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener

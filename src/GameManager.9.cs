@@ -1,15 +1,6 @@
 #pragma warning disable 0219
-using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using JsonFx.Json;
-using Newtonsoft.Json;
-using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
-using YoutubeUnity;
-using YoutubeUnityDemos;
 using UnityEngine.Purchasing;
-using ViewPay;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {

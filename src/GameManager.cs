@@ -5,7 +5,6 @@ using System;
 using System.Security.Cryptography;
 using UnityEngine.Purchasing;
 using UnityEngine.Advertisements;
-using UnityEngine.UI;
 
 public partial class GameManager : Dalronor.EventHandler, IStoreListener
 {
@@ -573,6 +572,8 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
     public void OnApplicationPause(bool pause) {
         if( !pause ) {
             Dalronor.Plugin.Instance.getUserPoint();
+        } else {
+            SaveData();
         }
     }
 

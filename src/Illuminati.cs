@@ -1,6 +1,3 @@
-using System;
-using UnityEngine;
-
 /// <summary>
 /// Plain data record for an investment scheme. It starts closed (Open 0), with no leverage, no
 /// investments and defence state 0.

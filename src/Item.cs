@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Plain data record for a shop item; itemNum comes before itemPrice in the constructor, unlike the
 /// field order.

@@ -1,0 +1,150 @@
+// The start: builds the scenes as the missing Unity scenes would, runs frames, and takes a player's
+// commands, one a line: `Method [arg]` sends a button message to the scene's main object,
+// `wait S` runs S seconds of game time, `show path` prints a label, `quit` saves and ends.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Play
+{
+	const float FrameTime = 1f / 30f;
+
+	/// <summary>Objects the code copies with Instantiate: prefabs, kept out of the scene.</summary>
+	static readonly string[] Prefabs = { "HouseListBox", "CompanyListBox", "CountryListBox", "IllumiListBox", "ItemListBox", "ItemListBox_1", "ItemListBox_2", "ItemListBox_3", "ItemListBox_4", "LoanPayBakc_ListBox", "GoldUpObj", "HouseEmptyObj", "HouseMoneyUpObj", "HouseRepairObj", "HouseReputationUpObj", "SecretaryEffectObj", "WorkMoneyUpObj" };
+
+	/// <summary>Objects that a scene starts hidden, besides the panels.</summary>
+	static readonly string[] Hidden = { "StartBtn", "Auction_Btn" };
+
+	/// <summary>The scene's main script: GameStartManager or GameManager.</summary>
+	public static MonoBehaviour Script { get; private set; }
+
+	public static string Scene { get; private set; }
+
+	public static void Main(string[] args)
+	{
+		foreach (string line in Start()) Console.WriteLine(line);
+		string command;
+		while (!Host.QuitRequested && (command = Console.ReadLine()) != null)
+		{
+			if (command.Trim() == "quit") break;
+			foreach (string line in Run(command)) Console.WriteLine(line);
+		}
+		foreach (string line in Quit()) Console.WriteLine(line);
+	}
+
+	/// <summary>Starts the program: the start scene and its first frame.</summary>
+	public static List<string> Start()
+	{
+		Host.Reset();
+		Host.SceneLoader = Build;
+		Build("start");
+		return Frames(1);
+	}
+
+	/// <summary>Builds the named scene.</summary>
+	public static void Build(string name)
+	{
+		Scene = name;
+		Type type = name == "start" ? typeof(GameStartManager) : name == "play" ? typeof(GameManager) : null;
+		if (type == null) throw new ArgumentException("no scene " + name);
+		GameObject go = new GameObject(type.Name);
+		Script = (MonoBehaviour)go.AddComponent(type);
+		Fill(Script);
+	}
+
+	/// <summary>Gives every public field of an engine type a fresh object named after the field.</summary>
+	static void Fill(MonoBehaviour script)
+	{
+		foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			Type type = field.FieldType;
+			if (!typeof(UnityEngine.Object).IsAssignableFrom(type) || field.GetValue(script) != null) continue;
+			object value;
+			if (type == typeof(Font) || type == typeof(AudioClip)) value = Activator.CreateInstance(type);
+			else
+			{
+				GameObject go = new GameObject(field.Name);
+				go.SetActive(!field.Name.EndsWith("_Panel") && !field.Name.EndsWith("_Paenl") && !Hidden.Contains(field.Name));
+				if (Prefabs.Contains(field.Name)) Host.MakePrefab(go);
+				if (field.Name == "WorkMoneyUpObj") go.AddComponent(typeof(WorkMoneyUp));
+				else if (field.Name.EndsWith("UpObj") || field.Name == "HouseEmptyObj" || field.Name == "HouseRepairObj") go.AddComponent(typeof(HouseMoneyUp));
+				value = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : go.AddComponent(type);
+			}
+			((UnityEngine.Object)value).name = field.Name;
+			field.SetValue(script, value);
+		}
+	}
+
+	/// <summary>Runs one command and gives back what the player sees.</summary>
+	public static List<string> Run(string command)
+	{
+		string[] words = command.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return new List<string>();
+		List<string> output = new List<string>();
+		try
+		{
+			if (words[0] == "wait") return Frames((int)Math.Round(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) / FrameTime));
+			if (words[0] == "show") return new List<string> { words[1] + " = " + Label(words[1]) };
+			object arg = null;
+			if (words.Length > 1) arg = int.TryParse(words[1], out int number) ? (object)number : Resolve(words[1]);
+			Script.gameObject.SendMessage(words[0], arg);
+		}
+		catch (Exception e)
+		{
+			output.Add("error: " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e));
+		}
+		output.AddRange(Frames(1));
+		return output;
+	}
+
+	/// <summary>Runs frames, then gives back the log and every label whose text changed.</summary>
+	public static List<string> Frames(int count)
+	{
+		for (int i = 0; i < count && !Host.QuitRequested; i++) Host.Frame(FrameTime);
+		List<string> output = Host.TakeLog();
+		foreach (UILabel label in Host.TakeChangedLabels()) output.Add(label.transform.Path + " = " + label.text.Replace("\n", "\\n"));
+		return output;
+	}
+
+	/// <summary>Saves and ends, as the engine does when the program closes.</summary>
+	public static List<string> Quit()
+	{
+		Host.Broadcast("OnApplicationPause", true);
+		Host.Broadcast("OnApplicationQuit");
+		PlayerPrefs.Save();
+		return Host.TakeLog();
+	}
+
+	/// <summary>The text of the label at that path.</summary>
+	public static string Label(string path) { return Resolve(path).GetComponent<UILabel>().text; }
+
+	/// <summary>The object at a path that starts at a field of the main script, e.g. HouseListGrid/3 or CompanyListObj[2].</summary>
+	public static GameObject Resolve(string path)
+	{
+		string[] parts = path.Split('/');
+		string first = parts[0];
+		int index = -1;
+		if (first.EndsWith("]"))
+		{
+			int open = first.IndexOf('[');
+			index = int.Parse(first.Substring(open + 1, first.Length - open - 2));
+			first = first.Substring(0, open);
+		}
+		FieldInfo field = null;
+		for (Type type = Script.GetType(); field == null && type != null; type = type.BaseType)
+			field = type.GetField(first, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+		if (field == null) throw new ArgumentException("no field " + first);
+		object value = field.GetValue(Script);
+		if (index >= 0) value = ((Array)value).GetValue(index);
+		Transform current = value is GameObject go ? go.transform : ((Component)value).transform;
+		foreach (string part in parts.Skip(1))
+		{
+			Transform child = current.children.FirstOrDefault(c => c.name == part);
+			if (child == null) throw new ArgumentException("no object " + part + " in " + current.Path);
+			current = child;
+		}
+		return current.gameObject;
+	}
+}
