@@ -1,5 +1,5 @@
 // The start: builds the scenes as the missing Unity scenes would, runs frames, and takes a player's
-// commands, one a line: `Method [arg]` sends a button message to the scene's main object,
+// commands, one a line: `Method [arg ...]` sends a button message to the scene's main object,
 // `wait S` runs S seconds of game time, `show path` prints a label, `quit` saves and ends.
 using System;
 using System.Collections.Generic;
@@ -80,16 +80,17 @@ public static class Play
 	/// <summary>Runs one command and gives back what the player sees.</summary>
 	public static List<string> Run(string command)
 	{
-		string[] words = command.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+		string[] words = command.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return new List<string>();
 		List<string> output = new List<string>();
 		try
 		{
 			if (words[0] == "wait") return Frames((int)Math.Round(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) / FrameTime));
 			if (words[0] == "show") return new List<string> { words[1] + " = " + Label(words[1]) };
-			object arg = null;
-			if (words.Length > 1) arg = int.TryParse(words[1], out int number) ? (object)number : Resolve(words[1]);
-			Script.gameObject.SendMessage(words[0], arg);
+			object[] args = words.Skip(1).Select(w => int.TryParse(w, out int number) ? (object)number : Resolve(w)).ToArray();
+			// A button whose scene passes several arguments (the event notice's Event_Message) takes them all.
+			if (args.Length > 1 && !Host.Call(Script, words[0], args)) throw new MissingMethodException(Script.name, words[0]);
+			if (args.Length <= 1) Script.gameObject.SendMessage(words[0], args.FirstOrDefault());
 		}
 		catch (Exception e)
 		{
