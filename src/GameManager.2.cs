@@ -26,7 +26,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         {
             var f = returnCode;
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            byte[] keyArray = Encoding.ASCII.GetBytes("YOUR_KEY");
+            byte[] keyArray = Encoding.ASCII.GetBytes("DESKEY00"); // the key SeverSave encrypts with
             des.Key = keyArray;
             des.IV = keyArray;
             var aa = new MemoryStream();
