@@ -15,7 +15,10 @@ public static class Play
 	static readonly string[] Prefabs = { "HouseListBox", "CompanyListBox", "CountryListBox", "IllumiListBox", "ItemListBox", "ItemListBox_1", "ItemListBox_2", "ItemListBox_3", "ItemListBox_4", "LoanPayBakc_ListBox", "GoldUpObj", "HouseEmptyObj", "HouseMoneyUpObj", "HouseRepairObj", "HouseReputationUpObj", "SecretaryEffectObj", "WorkMoneyUpObj" };
 
 	/// <summary>Objects that a scene starts hidden, besides the panels.</summary>
-	static readonly string[] Hidden = { "StartBtn", "Auction_Btn" };
+	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "CountrySubTabList", "SecretaryUpConfirmObj" };
+
+	/// <summary>Label texts that a scene holds and no code writes: the cloud-save slot numbers SeverLoad reads.</summary>
+	static readonly Dictionary<string, string> Texts = new Dictionary<string, string> { { "ServerSave_Panel/Save_1/LoadButton/Index", "1" }, { "ServerSave_Panel/Save_2/LoadButton/Index", "2" }, { "ServerSave_Panel/Save_3/LoadButton/Index", "3" } };
 
 	/// <summary>The scene's main script: GameStartManager or GameManager.</summary>
 	public static MonoBehaviour Script { get; private set; }
@@ -52,6 +55,14 @@ public static class Play
 		GameObject go = new GameObject(type.Name);
 		Script = (MonoBehaviour)go.AddComponent(type);
 		Fill(Script);
+		if (name != "play") return;
+		foreach (KeyValuePair<string, string> text in Texts)
+		{
+			string[] parts = text.Key.Split('/');
+			Transform current = Resolve(parts[0]).transform;
+			foreach (string part in parts.Skip(1)) current = current.Find(part);
+			current.GetComponent<UILabel>().text = text.Value;
+		}
 	}
 
 	/// <summary>Gives every public field of an engine type a fresh object named after the field.</summary>
