@@ -32,7 +32,7 @@ public class OptionSaveTests : PlayTest
 	}
 
 	[Fact]
-	public void GameIsSavedOnOptionCloseAndPauseAndLoadedAtTheNextStart()
+	public void GameIsSavedOnOptionClosePauseAndItsDayAndLoadedAtTheNextStart()
 	{
 		GameManager game = StartPlay();
 		Run("TouchWorkButtonClick");
@@ -42,9 +42,15 @@ public class OptionSaveTests : PlayTest
 		Run("TouchWorkButtonClick");
 		Run("OnApplicationPause 1");
 		Assert.Equal(40000m, decimal.Parse(EncryptedPlayerPrefs.GetString("totalMoney")));
+		game.gamedata.Day = 12;
+		Run("TouchWorkButtonClick");
+		Run("GemShop");
+		Run("GemShop");
+		Run("wait 1");
+		Assert.Equal(60000m, decimal.Parse(EncryptedPlayerPrefs.GetString("totalMoney")));
 		game = Restart();
-		Assert.Equal(40000m, game.gamedata.TotalMoney);
-		Assert.Equal("ko-4 4ko-63 ", Label("moneyText"));
+		Assert.Equal(60000m, game.gamedata.TotalMoney);
+		Assert.Equal("ko-4 6ko-63 ", Label("moneyText"));
 	}
 
 	[Fact]
