@@ -1,5 +1,6 @@
 // The start: builds the scenes as the missing Unity scenes would, runs frames, and takes a player's
-// commands, one a line: `Method [arg]` sends a button message to the scene's main object,
+// commands, one a line: `Method [arg]` sends a button message to the scene's main object
+// (`Method 0 0 0` calls a handler whose button passes several whole numbers),
 // `wait S` runs S seconds of game time, `show path` prints a label, `quit` saves and ends.
 using System;
 using System.Collections.Generic;
@@ -14,8 +15,8 @@ public static class Play
 	/// <summary>Objects the code copies with Instantiate: prefabs, kept out of the scene.</summary>
 	static readonly string[] Prefabs = { "HouseListBox", "CompanyListBox", "CountryListBox", "IllumiListBox", "ItemListBox", "ItemListBox_1", "ItemListBox_2", "ItemListBox_3", "ItemListBox_4", "LoanPayBakc_ListBox", "GoldUpObj", "HouseEmptyObj", "HouseMoneyUpObj", "HouseRepairObj", "HouseReputationUpObj", "SecretaryEffectObj", "WorkMoneyUpObj" };
 
-	/// <summary>Objects that a scene starts hidden, besides the panels.</summary>
-	static readonly string[] Hidden = { "StartBtn", "Auction_Btn" };
+	/// <summary>Objects that a scene starts hidden, besides the panels: fields, and the ends of the paths of children the lookups make.</summary>
+	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "CompanyMini_Profit_1", "CompanyMini_Profit_2", "CompanyMini_Weak", "GlobalMini_Gold", "GlobalMini_Money", "Cooltime", "Auction/Illumi_Btn", "CountrySubTabList", "Company_World", "BG_Company", "Global_World", "BG_Global" };
 
 	/// <summary>The scene's main script: GameStartManager or GameManager.</summary>
 	public static MonoBehaviour Script { get; private set; }
@@ -39,6 +40,7 @@ public static class Play
 	{
 		Host.Reset();
 		Host.SceneLoader = Build;
+		Host.StartsHidden = path => Hidden.Any(name => path.EndsWith("/" + name));
 		Build("start");
 		return Frames(1);
 	}
@@ -88,8 +90,12 @@ public static class Play
 			if (words[0] == "wait") return Frames((int)Math.Round(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) / FrameTime));
 			if (words[0] == "show") return new List<string> { words[1] + " = " + Label(words[1]) };
 			object arg = null;
-			if (words.Length > 1) arg = int.TryParse(words[1], out int number) ? (object)number : Resolve(words[1]);
-			Script.gameObject.SendMessage(words[0], arg);
+			if (words.Length > 1 && words[1].Contains(' ')) Script.GetType().GetMethod(words[0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Script, words[1].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(w => (object)int.Parse(w)).ToArray());
+			else
+			{
+				if (words.Length > 1) arg = int.TryParse(words[1], out int number) ? (object)number : Resolve(words[1]);
+				Script.gameObject.SendMessage(words[0], arg);
+			}
 		}
 		catch (Exception e)
 		{

@@ -25,6 +25,8 @@ namespace UnityEngine
 
 		/// <summary>Builds the named scene; set by the host.</summary>
 		public static Action<string> SceneLoader;
+		/// <summary>Whether the scene's object at that path starts hidden; set by the host.</summary>
+		public static Func<string, bool> StartsHidden;
 		public static bool QuitRequested { get; internal set; }
 
 		public static string Setting(string name, string fallback)
@@ -418,6 +420,7 @@ namespace UnityEngine
 		public Transform Find(string n)
 		{
 			Transform current = this;
+			if (n == "") return current; // as the engine: the empty path is the transform itself
 			foreach (string part in n.Split('/'))
 			{
 				Transform child = current.children.FirstOrDefault(c => c.name == part);
@@ -426,6 +429,7 @@ namespace UnityEngine
 					GameObject go = new GameObject(part);
 					go.isPrefab = gameObject.isPrefab;
 					go.transform.parent = current;
+					go.SetActive(Host.StartsHidden == null || !Host.StartsHidden(go.transform.Path));
 					child = go.transform;
 				}
 				current = child;
