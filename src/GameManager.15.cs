@@ -63,6 +63,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             // runs for any rate.
             if (company[i].MAPer < 100)
             {
+                CompanyListObj[i].transform.FindChild("PriceRate_Label").gameObject.SetActive(true);
                 if (company[i].CompanyRate > -15 && company[i].CompanyRate <= 15)
                 {
                     CompanyListObj[i].transform.FindChild("PriceRate_Label").GetComponent<UILabel>().text = string.Format("[FFFFFF]{0}[-]", TextData[4768]);       //РЙФы┴т║Є
@@ -113,7 +114,8 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             }
             else
             {
-                // Once a company is fully taken over, its trend label is hidden.
+                // Once a company is fully taken over, its trend label is hidden; the branch above
+                // shows it again once the company is sold.
                 CompanyListObj[i].transform.FindChild("PriceRate_Label").gameObject.SetActive(false);
             }
 

@@ -107,6 +107,18 @@ public class CompanyTests : PlayTest
 	}
 
 	[Fact]
+	public void SellingAWholeCompanyShowsItsRowTrendAgain()
+	{
+		GameManager game = Load(g => g.company[1].MAPer = 100);
+		Assert.False(Shown("CompanyListObj[1]/PriceRate_Label"));
+		Run("Company_MAGiveUp_Btn CompanyListObj[1]");
+		Run("ConfirmBTN2_ConfirmBtn");
+		Assert.Equal(0, game.company[1].MAPer);
+		Assert.True(Shown("CompanyListObj[1]/PriceRate_Label"));
+		Assert.False(Shown("CompanyListObj[1]/Complete_Label"));
+	}
+
+	[Fact]
 	public void AnOwnedCompanyPaysBubblesFallsWeakAndItsPriceMoves()
 	{
 		GameManager game = Load(g => g.company[1].MAPer = 100);
