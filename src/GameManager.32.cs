@@ -171,7 +171,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 
 					if(gamedata.Age == 10) {					
 						decimal asset40 = 0;
-						for(int num2 = 1; num2 < HouseMax; num2++) {
+						for(int num2 = 1; num2 <= HouseMax; num2++) {
 							asset40 += house[num2].Num * house[num2].Price;
 						}
 						asset40 = asset40 - gamedata.Loan + gamedata.TotalMoney;
@@ -179,7 +179,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 					}
 					if(gamedata.Age == 30) {					
 						decimal asset60 = 0;
-						for(int num2 = 1; num2 < HouseMax; num2++) {
+						for(int num2 = 1; num2 <= HouseMax; num2++) {
 							asset60 += house[num2].Num * house[num2].Price;
 						}
 						asset60 = asset60 - gamedata.Loan + gamedata.TotalMoney;
@@ -187,7 +187,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 					}
 					if(gamedata.Age == 50) {					
 						decimal asset80 = 0;
-						for(int num2 = 1; num2 < HouseMax; num2++) {
+						for(int num2 = 1; num2 <= HouseMax; num2++) {
 							asset80 += house[num2].Num * house[num2].Price;
 						}
 						asset80 = asset80 - gamedata.Loan + gamedata.TotalMoney;
@@ -195,7 +195,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 					}
 					if(gamedata.Age == 70) {					
 						decimal asset100 = 0;
-						for(int num2 = 1; num2 < HouseMax; num2++) {
+						for(int num2 = 1; num2 <= HouseMax; num2++) {
 							asset100 += house[num2].Num * house[num2].Price;
 						}
 						asset100 = asset100 - gamedata.Loan + gamedata.TotalMoney;

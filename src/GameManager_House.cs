@@ -567,7 +567,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
                                 SoundEffect_Select(1);
                             }
 
-                            HouseReputationUpClone.GetComponent<UILabel>().text = string.Format("{0}   {1}", "+", (house[i].HouseDay[gamedata.Day] * house[i].HouseReputation));
+                            HouseReputationUpClone.GetComponent<UILabel>().text = string.Format("{0}   {1}", "+", ((house[i].HouseDay[gamedata.Day] - house[i].HouseEmptyCount) * house[i].HouseReputation));
                             HouseReputationUpClone.transform.localScale = new Vector3(1f, 1f, 1f);
                             HouseReputationUpClone.transform.localPosition = new Vector3(0f, 0f, 0f);
                             HouseReputationUpClone.GetComponent<TweenPosition>().from = new Vector3(-20f, 80f, 0f);
