@@ -14,8 +14,8 @@ public static class Play
 	/// <summary>Objects the code copies with Instantiate: prefabs, kept out of the scene.</summary>
 	static readonly string[] Prefabs = { "HouseListBox", "CompanyListBox", "CountryListBox", "IllumiListBox", "ItemListBox", "ItemListBox_1", "ItemListBox_2", "ItemListBox_3", "ItemListBox_4", "LoanPayBakc_ListBox", "GoldUpObj", "HouseEmptyObj", "HouseMoneyUpObj", "HouseRepairObj", "HouseReputationUpObj", "SecretaryEffectObj", "WorkMoneyUpObj" };
 
-	/// <summary>Objects that a scene starts hidden, besides the panels.</summary>
-	static readonly string[] Hidden = { "StartBtn", "Auction_Btn" };
+	/// <summary>Objects that a scene starts hidden, besides the panels; "Field/Child" hides a child of that field's object.</summary>
+	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "CountrySubTabList", "HouseListBox/Cooltime_Panel" };
 
 	/// <summary>The scene's main script: GameStartManager or GameManager.</summary>
 	public static MonoBehaviour Script { get; private set; }
@@ -67,6 +67,7 @@ public static class Play
 			{
 				GameObject go = new GameObject(field.Name);
 				go.SetActive(!field.Name.EndsWith("_Panel") && !field.Name.EndsWith("_Paenl") && !Hidden.Contains(field.Name));
+				foreach (string path in Hidden.Where(h => h.StartsWith(field.Name + "/"))) go.transform.Find(path.Substring(field.Name.Length + 1)).gameObject.SetActive(false);
 				if (Prefabs.Contains(field.Name)) Host.MakePrefab(go);
 				if (field.Name == "WorkMoneyUpObj") go.AddComponent(typeof(WorkMoneyUp));
 				else if (field.Name.EndsWith("UpObj") || field.Name == "HouseEmptyObj" || field.Name == "HouseRepairObj") go.AddComponent(typeof(HouseMoneyUp));
