@@ -15,7 +15,7 @@ public static class Play
 	static readonly string[] Prefabs = { "HouseListBox", "CompanyListBox", "CountryListBox", "IllumiListBox", "ItemListBox", "ItemListBox_1", "ItemListBox_2", "ItemListBox_3", "ItemListBox_4", "LoanPayBakc_ListBox", "GoldUpObj", "HouseEmptyObj", "HouseMoneyUpObj", "HouseRepairObj", "HouseReputationUpObj", "SecretaryEffectObj", "WorkMoneyUpObj" };
 
 	/// <summary>Objects that a scene starts hidden, besides the panels: fields, and the ends of the paths of children the lookups make.</summary>
-	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "CompanyMini_Profit_1", "CompanyMini_Profit_2", "CompanyMini_Weak", "GlobalMini_Gold", "GlobalMini_Money", "Cooltime", "Auction/Illumi_Btn", "CountrySubTabList", "Company_World", "BG_Company", "Global_World", "BG_Global", "SecretaryUpConfirmObj" };
+	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "CompanyMini_Profit_1", "CompanyMini_Profit_2", "CompanyMini_Weak", "GlobalMini_Gold", "GlobalMini_Money", "Cooltime", "Auction/Illumi_Btn", "CountrySubTabList", "Company_World", "BG_Company", "Global_World", "BG_Global", "SecretaryUpConfirmObj", "Cooltime_Panel" };
 
 	/// <summary>Label texts that a scene holds and no code writes: the cloud-save slot numbers SeverLoad reads.</summary>
 	static readonly Dictionary<string, string> Texts = new Dictionary<string, string> { { "ServerSave_Panel/Save_1/LoadButton/Index", "1" }, { "ServerSave_Panel/Save_2/LoadButton/Index", "2" }, { "ServerSave_Panel/Save_3/LoadButton/Index", "3" } };
