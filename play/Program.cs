@@ -1,5 +1,5 @@
 // The start: builds the scenes as the missing Unity scenes would, runs frames, and takes a player's
-// commands, one a line: `Method [arg]` sends a button message to the scene's main object,
+// commands, one a line: `Method [arg [arg]]` sends a button message to the scene's main object,
 // `wait S` runs S seconds of game time, `show path` prints a label, `quit` saves and ends.
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,10 @@ public static class Play
 	static readonly string[] Prefabs = { "HouseListBox", "CompanyListBox", "CountryListBox", "IllumiListBox", "ItemListBox", "ItemListBox_1", "ItemListBox_2", "ItemListBox_3", "ItemListBox_4", "LoanPayBakc_ListBox", "GoldUpObj", "HouseEmptyObj", "HouseMoneyUpObj", "HouseRepairObj", "HouseReputationUpObj", "SecretaryEffectObj", "WorkMoneyUpObj" };
 
 	/// <summary>Objects that a scene starts hidden, besides the panels.</summary>
-	static readonly string[] Hidden = { "StartBtn", "Auction_Btn" };
+	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "SecretaryUpConfirmObj", "Company_World", "Global_World", "ManagerTalk_Obj", "AdvertiseBtn", "SpeedUpBtn" };
+
+	/// <summary>Markers on the maps that a scene starts hidden (path with {0} for 1..count); the code shows them when there is something to touch.</summary>
+	static readonly (string path, int count)[] HiddenMarkers = { ("HouseMini/HouseMini_{0}/HouseMini_Event_{0}", 22), ("HouseMini/HouseMini_{0}/HouseMini_Overdue_{0}", 22), ("CompanyMini/CompanyMini_{0}/CompanyMini_Weak", 24), ("CompanyMini/CompanyMini_{0}/CompanyMini_Profit_1", 24), ("CompanyMini/CompanyMini_{0}/CompanyMini_Profit_2", 24), ("Global_World/GlobalMini/GlobalMini_{0}/GlobalMini_Gold", 100), ("Global_World/GlobalMini/GlobalMini_{0}/GlobalMini_Money", 100), ("Global_World/GlobalMini/GlobalMini_Illumi_{0}/GlobalMini_Image/GlobalMini_Gold", 20) };
 
 	/// <summary>The scene's main script: GameStartManager or GameManager.</summary>
 	public static MonoBehaviour Script { get; private set; }
@@ -52,6 +55,15 @@ public static class Play
 		GameObject go = new GameObject(type.Name);
 		Script = (MonoBehaviour)go.AddComponent(type);
 		Fill(Script);
+		if (name != "play") return;
+		foreach ((string path, int count) in HiddenMarkers)
+			for (int i = 1; i <= count; i++)
+			{
+				string[] parts = string.Format(path, i).Split('/');
+				Transform marker = ((GameObject)typeof(GameManager).GetField(parts[0]).GetValue(Script)).transform;
+				foreach (string part in parts.Skip(1)) marker = marker.Find(part);
+				marker.gameObject.SetActive(false);
+			}
 	}
 
 	/// <summary>Gives every public field of an engine type a fresh object named after the field.</summary>
@@ -80,16 +92,17 @@ public static class Play
 	/// <summary>Runs one command and gives back what the player sees.</summary>
 	public static List<string> Run(string command)
 	{
-		string[] words = command.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+		string[] words = command.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return new List<string>();
 		List<string> output = new List<string>();
 		try
 		{
 			if (words[0] == "wait") return Frames((int)Math.Round(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) / FrameTime));
 			if (words[0] == "show") return new List<string> { words[1] + " = " + Label(words[1]) };
-			object arg = null;
-			if (words.Length > 1) arg = int.TryParse(words[1], out int number) ? (object)number : Resolve(words[1]);
-			Script.gameObject.SendMessage(words[0], arg);
+			object[] args = words.Skip(1).Select(w => int.TryParse(w, out int number) ? (object)number : Resolve(w)).ToArray();
+			// A message with two arguments (a button whose handler takes two objects) is called directly.
+			if (args.Length <= 1) Script.gameObject.SendMessage(words[0], args.FirstOrDefault());
+			else if (!Host.Call(Script, words[0], args)) throw new MissingMethodException(Script.name, words[0]);
 		}
 		catch (Exception e)
 		{

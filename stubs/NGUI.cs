@@ -53,9 +53,9 @@ public class UIButton : UIButtonColor
 
 public class UIProgressBar : MonoBehaviour
 {
-	float progress;
+	float progress = 1f;
 
-	/// <summary>Kept between 0 and 1, as the bar shows it.</summary>
+	/// <summary>Kept between 0 and 1, as the bar shows it; a new bar is full, as in NGUI.</summary>
 	public float value
 	{
 		get { return progress; }
