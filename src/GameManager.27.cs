@@ -100,7 +100,7 @@ public partial class GameManager : Dalronor.EventHandler, UnityEngine.Purchasing
         if (npcId == 31)
         {
             npc_31.secretary = 1;
-            SystemMessage(npc_31.nickname_1 + " " + npc_31.name + TextData[5419]);
+            SystemMessage(npc_31.nickname_1 + " " + npc_31.name + TextData[3755]);
         }
 
         // Order matters: grades are applied before the info refresh. Manager_Reset must run before
@@ -245,7 +245,7 @@ public partial class GameManager : Dalronor.EventHandler, UnityEngine.Purchasing
         if (npcId == 31)
         {
             npc_31.secretary = 0;
-            SystemMessage(npc_31.nickname_1 + " " + npc_31.name + TextData[5419]);
+            SystemMessage(npc_31.nickname_1 + " " + npc_31.name + TextData[3756]);
             if (gamedata.Manager == 31) gamedata.Manager = 0;
         }
         SecreGradeApply();
@@ -357,7 +357,7 @@ public partial class GameManager : Dalronor.EventHandler, UnityEngine.Purchasing
         }
         if (npcId == 31)
         {
-            SystemMessage(npc_31.nickname_1 + " " + npc_31.name + TextData[5419]);
+            SystemMessage(npc_31.nickname_1 + " " + npc_31.name + TextData[3757]);
             Tab3_Panel.transform.FindChild("Secretary_Grid").FindChild("Secretary_17").FindChild("NpcState_Label").GetComponent<UILabel>().text = string.Format("[FFFF00]{0}[-]", TextData[278]);
         }
         SecretaryInfo(House_Panel);	

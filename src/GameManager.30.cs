@@ -481,7 +481,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
                     }
                     else
                     {
-                        SystemMessage("보유한 보석이 부족합니다.\n보석은 광고시청이나 상점을 통해서 얻을 수 있습니다.");
+                        SystemMessage(TextData[3761]);
                     }
                     break;
                 case 13:
