@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -191,12 +192,14 @@ public class SecretaryTests : PlayTest
 			g.npc_3.WorkPosition = 1;
 			g.house[1].Num = 1;
 			g.house[1].HouseRepair = 1;
+			// An advertised house gets no month-end vacancy, which would drop the repair untouched.
+			typeof(GameManager).GetField("AdvertiseHouseTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(g, 100);
 		});
 		UISlider houseBar = Play.Resolve("SecretaryIcon_Group/Secretary_1/Secretary_Progress").GetComponent<UISlider>();
 		UISlider companyBar = Play.Resolve("SecretaryIcon_Group/Secretary_2/Secretary_Progress").GetComponent<UISlider>();
 		Run("wait 27");
 		Assert.Equal(0f, companyBar.value);
-		Assert.Equal(1, gm.house[1].HouseRepair);
+		Assert.True(Active("HouseMini/HouseMini_1/HouseMini_Event_1"));
 		Assert.InRange(houseBar.value, 0.05f, 0.15f);
 		Run("wait 4");
 		Assert.Equal(0, gm.house[1].HouseRepair);
