@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -14,11 +13,6 @@ public class CompanyTests : PlayTest
 		state(game);
 		return Restart();
 	}
-
-	/// <summary>Holds the game clock, as an open panel does, so no day's income mixes into what is measured.</summary>
-	static void Still(GameManager game) { typeof(GameManager).GetField("TimeScaleFactor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, 0f); }
-
-	static bool Shown(string path) { return Play.Resolve(path).activeSelf; }
 
 	[Fact]
 	public void TabListsCompaniesAndARowOpensAndClosesItsInfo()
@@ -141,7 +135,6 @@ public class CompanyTests : PlayTest
 		Assert.Equal("1", Label("CompanyMini/CompanyMini_1/CompanyMini_Weak/CompanyMini_Id_Label"));
 		Run("CompanyWeak_Touch CompanyMini/CompanyMini_1/CompanyMini_Weak");
 		Assert.False(Shown("CompanyMini/CompanyMini_1/CompanyMini_Weak"));
-
 	}
 
 	[Fact]

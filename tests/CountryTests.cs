@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,11 +16,6 @@ public class CountryTests : PlayTest
 		state(game);
 		return Restart();
 	}
-
-	/// <summary>Holds the game clock, as an open panel does, so no day's income mixes into what is measured.</summary>
-	static void Still(GameManager game) { typeof(GameManager).GetField("TimeScaleFactor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, 0f); }
-
-	static bool Shown(string path) { return Play.Resolve(path).activeSelf; }
 
 	/// <summary>Opens the first country's panel on the city (1..6), as the player's clicks do.</summary>
 	void OpenCity(int city)

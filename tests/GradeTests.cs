@@ -9,14 +9,14 @@ public class GradeTests : PlayTest
 	public void LeavingTheCompanyHidesTheWorkAndOpensTheOwnBusiness()
 	{
 		GameManager gm = Begin(g => { });
-		Assert.True(Active("LeftCompany_BTN"));
+		Assert.True(Shown("LeftCompany_BTN"));
 		Assert.Contains("ConfirmBtn2_Title_Label = ko-966", Run("LeftCompanyButton"));
-		Assert.True(Active("ConfirmBtn2_Panel"));
+		Assert.True(Shown("ConfirmBtn2_Panel"));
 		Run("ConfirmBTN2_ConfirmBtn");
 		Assert.Equal((1, 0, gm.gamedata.Age + 30), (gm.gamedata.Company, gm.gamedata.Manager, gm.gamedata.leftCompanyYear));
-		Assert.False(Active("ConfirmBtn2_Panel"));
-		Assert.False(Active("WorktouchButton") || Active("LeftCompany_BTN"));
-		Assert.True(Active("AdvertiseBtn") && Active("GameDataText/Secre_Show_Button"));
+		Assert.False(Shown("ConfirmBtn2_Panel"));
+		Assert.False(Shown("WorktouchButton") || Shown("LeftCompany_BTN"));
+		Assert.True(Shown("AdvertiseBtn") && Shown("GameDataText/Secre_Show_Button"));
 		Run("wait 1");
 		Assert.Equal("ko-14 (0/15)", Label("HouseMaxNum_Text"));
 	}
@@ -36,9 +36,9 @@ public class GradeTests : PlayTest
 		Assert.Equal(0f, Field<float>(gm, "TimeScaleFactor"));
 		Run("wait 10");
 		Assert.Equal(10, gm.gamedata.Day);
-		Assert.True(Active("Event_Panel"));
+		Assert.True(Shown("Event_Panel"));
 		Run("wait 11");
-		Assert.False(Active("Event_Panel"));
+		Assert.False(Shown("Event_Panel"));
 		Assert.Equal("ko-1012 0ko-280", Label("Event_Panel/Content_Panel/EndTime_Label"));
 		int day = gm.gamedata.Day;
 		Run("wait 2");
@@ -49,20 +49,20 @@ public class GradeTests : PlayTest
 	public void GradeSevenLeavesTheCompanyGradeEightUnlocksSpeedUpAndCompaniesRaiseTheTopGrades()
 	{
 		GameManager gm = Begin(g => g.gamedata.ReputationGrade = 6);
-		Assert.False(Active("SpeedUpBtn"));
+		Assert.False(Shown("SpeedUpBtn"));
 		gm.gamedata.Reputation = 10400;
 		gm.gamedata.Day = 9;
 		Run("wait 1");
 		Assert.Equal((7, 1), (gm.gamedata.ReputationGrade, gm.gamedata.Company));
 		Assert.Equal("ko-3769", Label("SystemMessageText"));
-		Assert.False(Active("LeftCompany_BTN"));
+		Assert.False(Shown("LeftCompany_BTN"));
 		Run("GameBack");
 		gm.gamedata.Reputation = 17400;
 		gm.gamedata.Day = 24;
 		Run("wait 1");
 		Assert.Equal(8, gm.gamedata.ReputationGrade);
 		Assert.Equal("ko-3768", Label("SystemMessageText"));
-		Assert.True(Active("SpeedUpBtn"));
+		Assert.True(Shown("SpeedUpBtn"));
 		Run("GameBack");
 		gm.gamedata.ReputationGrade = 23;
 		gm.company[2].CompanyOpen = 1;
@@ -70,8 +70,8 @@ public class GradeTests : PlayTest
 		List<string> lines = Run("wait 1");
 		Assert.Equal(24, gm.gamedata.ReputationGrade);
 		Assert.Contains("ReputationGradeText = ko-900 2ko-282", lines);
-		Assert.True(Active("Event_Panel/Content_Panel/Content_Image_2"));
-		Assert.False(Active("Event_Image"));
+		Assert.True(Shown("Event_Panel/Content_Panel/Content_Image_2"));
+		Assert.False(Shown("Event_Image"));
 		Assert.Contains("Event_Text = ko-1010\\n" + gm.company[2].Name + " ko-1013", lines);
 	}
 
@@ -87,6 +87,4 @@ public class GradeTests : PlayTest
 		set(gm);
 		return Restart();
 	}
-
-	static bool Active(string path) { return Play.Resolve(path).activeSelf; }
 }

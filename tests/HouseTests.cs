@@ -15,14 +15,6 @@ public class HouseTests : PlayTest
 		return gm;
 	}
 
-	/// <summary>Puts the calendar on that day and runs game time until dayUpdate moves it on.</summary>
-	void NextDay(GameManager gm, int day)
-	{
-		gm.gamedata.Day = day;
-		for (int i = 0; i < 300 && gm.gamedata.Day == day; i++) Run("wait 0.1");
-		Assert.NotEqual(day, gm.gamedata.Day);
-	}
-
 	/// <summary>Runs the command and checks that it was refused with TextData[message].</summary>
 	void Refused(GameManager gm, string command, int message)
 	{

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -23,11 +22,6 @@ public class IllumiTests : PlayTest
 	{
 		return Load(g => { g.gamedata.gold = 1e9m; g.Illuminati[1].Open = 1; state(g.Illuminati[1]); });
 	}
-
-	/// <summary>Holds the game clock, as an open panel does, so no day's income mixes into what is measured.</summary>
-	static void Still(GameManager game) { typeof(GameManager).GetField("TimeScaleFactor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, 0f); }
-
-	static bool Shown(string path) { return Play.Resolve(path).activeSelf; }
 
 	[Fact]
 	public void TheTabListsSocietiesAndOpeningOneCostsElevenAttacks()

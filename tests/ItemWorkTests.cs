@@ -13,16 +13,6 @@ public class ItemWorkTests : PlayTest
 		return gm;
 	}
 
-	/// <summary>Puts the calendar on that day and runs game time until dayUpdate moves it on.</summary>
-	void NextDay(GameManager gm, int day)
-	{
-		gm.gamedata.Day = day;
-		for (int i = 0; i < 300 && gm.gamedata.Day == day; i++) Run("wait 0.1");
-		Assert.NotEqual(day, gm.gamedata.Day);
-	}
-
-	static bool Shown(string path) { return Play.Resolve(path).activeSelf; }
-
 	[Fact]
 	public void ItemTabsShowOneShelfAndBuyingAnItemAddsReputationAndUnlocksTheNext()
 	{

@@ -56,6 +56,19 @@ public abstract class PlayTest : IDisposable
 
 	protected static string Label(string path) { return Play.Label(path); }
 
+	protected static bool Shown(string path) { return Play.Resolve(path).activeSelf; }
+
+	/// <summary>Holds the game clock, as an open panel does, so no day's income mixes into what is measured.</summary>
+	protected static void Still(GameManager game) { typeof(GameManager).GetField("TimeScaleFactor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, 0f); }
+
+	/// <summary>Puts the calendar on that day and runs game time until dayUpdate moves it on.</summary>
+	protected void NextDay(GameManager gm, int day)
+	{
+		gm.gamedata.Day = day;
+		for (int i = 0; i < 300 && gm.gamedata.Day == day; i++) Run("wait 0.1");
+		Assert.NotEqual(day, gm.gamedata.Day);
+	}
+
 	/// <summary>A private member of the game's scripts, as the game itself holds it.</summary>
 	protected static T Field<T>(object target, string name)
 	{

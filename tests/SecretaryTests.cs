@@ -17,12 +17,12 @@ public class SecretaryTests : PlayTest
 		Assert.Equal("[FFFF00]ko-278[-]", Label("Tab3_Panel/Secretary_Grid/Secretary_1/NpcState_Label"));
 		Assert.Equal("ko-277", Label("Tab3_Panel/Secretary_Grid/Secretary_2/NpcState_Label"));
 		Assert.Equal("ko-197 2ko-200", Label("Tab3_Panel/Secretary_Grid/Building_Label"));
-		Assert.True(Active("SecretaryIcon_Group/Secretary_2"));
+		Assert.True(Shown("SecretaryIcon_Group/Secretary_2"));
 		Run("Secre_Show SecretaryIcon_Group GameDataText/Secre_Show_Button");
-		Assert.False(Active("SecretaryIcon_Group"));
+		Assert.False(Shown("SecretaryIcon_Group"));
 		Assert.Equal("TriangleImage_2", Play.Resolve("GameDataText/Secre_Show_Button/Bg_Arrow").GetComponent<UISprite>().spriteName);
 		Run("Secre_Show SecretaryIcon_Group GameDataText/Secre_Show_Button");
-		Assert.True(Active("SecretaryIcon_Group"));
+		Assert.True(Shown("SecretaryIcon_Group"));
 	}
 
 	[Fact]
@@ -34,15 +34,15 @@ public class SecretaryTests : PlayTest
 		Assert.Equal("ko-205 - ko-204", Label("SecretaryInfo_Panel/SecretaryName_Label"));
 		Assert.Equal(0f, Field<float>(gm, "TimeScaleFactor"));
 		Run("SecretaryImage_change SecretaryInfo_Panel/CharImage_Button_3");
-		Assert.True(Active("SecretaryInfo_Panel/GemOpen_Button"));
+		Assert.True(Shown("SecretaryInfo_Panel/GemOpen_Button"));
 		Assert.Equal("200 (ko-999)", Label("SecretaryInfo_Panel/GemOpen_Button/SecrePayLabel"));
 		Assert.Equal(1, gm.npc_1.representNum);
 		Run("SecretaryImage_change SecretaryInfo_Panel/CharImage_Button_2");
-		Assert.False(Active("SecretaryInfo_Panel/GemOpen_Button"));
+		Assert.False(Shown("SecretaryInfo_Panel/GemOpen_Button"));
 		Assert.Equal("ko-206 - ko-204", Label("SecretaryInfo_Panel/SecretaryName_Label"));
 		Assert.Equal(2, gm.npc_1.representNum);
 		Run(Info + "1");
-		Assert.False(Active("SecretaryInfo_Panel"));
+		Assert.False(Shown("SecretaryInfo_Panel"));
 		Assert.Equal(1f, Field<float>(gm, "TimeScaleFactor"));
 	}
 
@@ -52,12 +52,12 @@ public class SecretaryTests : PlayTest
 		GameManager gm = Begin(g => { g.npc_1.eventStep = 5; g.npc_1.GemOpen_1 = 1; });
 		Run("TabButton_3");
 		Run(Info + "1");
-		Assert.True(Active("SecretaryInfo_Panel/Hire_Button"));
+		Assert.True(Shown("SecretaryInfo_Panel/Hire_Button"));
 		Run("HireSecre_Btn SecretaryInfo_Panel");
 		Assert.Equal("ko-205 ko-204ko-3755", Label("SystemMessageText"));
 		Assert.Equal(1, gm.npc_1.secretary);
 		Assert.Equal("[FFFF00]ko-278[-]", Label("Tab3_Panel/Secretary_Grid/Secretary_1/NpcState_Label"));
-		Assert.False(Active("SecretaryInfo_Panel"));
+		Assert.False(Shown("SecretaryInfo_Panel"));
 		Run("TabButton_5");
 		Assert.Equal("(ko-827 ko-4 200ko-63 )", Label("Tab5_Panel/InfoGrid/InfoBox/SecretaryPay_Label"));
 	}
@@ -74,7 +74,7 @@ public class SecretaryTests : PlayTest
 		Assert.Equal(3, gm.gamedata.Manager);
 		Assert.Equal("", Label("Tab3_Panel/Secretary_Grid/Secretary_1/NpcState_Label"));
 		Assert.Equal("[FFFF00]ko-278[-]", Label("Tab3_Panel/Secretary_Grid/Secretary_2/NpcState_Label"));
-		Assert.False(Active("SecretaryIcon_Group/Secretary_1"));
+		Assert.False(Shown("SecretaryIcon_Group/Secretary_1"));
 	}
 
 	[Fact]
@@ -83,19 +83,19 @@ public class SecretaryTests : PlayTest
 		GameManager gm = Begin(g => { Hire(g.npc_1); g.gamedata.Manager = 1; });
 		Run("TabButton_3");
 		Run(Info + "1");
-		Assert.True(Active("SecretaryInfo_Panel/AlreadyHead_Button"));
+		Assert.True(Shown("SecretaryInfo_Panel/AlreadyHead_Button"));
 		Run("AlreadyHead_Btn SecretaryInfo_Panel");
 		Assert.Equal("ko-3759", Label("SystemMessageText"));
 		Assert.Equal(0, gm.gamedata.Manager);
 		Assert.Equal("ko-277", Label("Tab3_Panel/Secretary_Grid/Secretary_1/NpcState_Label"));
-		Assert.False(Active("Manage"));
+		Assert.False(Shown("Manage"));
 		Run(Info + "1");
-		Assert.True(Active("SecretaryInfo_Panel/Head_Button"));
+		Assert.True(Shown("SecretaryInfo_Panel/Head_Button"));
 		Run("AppointHead_Btn SecretaryInfo_Panel");
 		Assert.Equal("ko-205 ko-204ko-3757", Label("SystemMessageText"));
 		Assert.Equal(1, gm.gamedata.Manager);
 		Assert.Equal("[FFFF00]ko-278[-]", Label("Tab3_Panel/Secretary_Grid/Secretary_1/NpcState_Label"));
-		Assert.True(Active("Manage"));
+		Assert.True(Shown("Manage"));
 	}
 
 	[Fact]
@@ -139,12 +139,12 @@ public class SecretaryTests : PlayTest
 	{
 		GameManager gm = Begin(g => { g.npc_3.eventStep = 6; g.npc_3.feeling = -100; g.gamedata.gem = 25; });
 		Run(Info + "2");
-		Assert.True(Active("SecretaryInfo_Panel/Fail_Button"));
+		Assert.True(Shown("SecretaryInfo_Panel/Fail_Button"));
 		Run("Secretary_Recovery SecretaryInfo_Panel");
 		Assert.Equal("ko-213ko-3763", Label("SystemMessageText"));
 		Assert.Equal((0, 3, 5), (gm.npc_3.feeling, gm.npc_3.eventStep, gm.gamedata.gem));
-		Assert.False(Active("SecretaryInfo_Panel/Fail_Button"));
-		Assert.True(Active("SecretaryInfo_Panel/GetGuideLabel"));
+		Assert.False(Shown("SecretaryInfo_Panel/Fail_Button"));
+		Assert.True(Shown("SecretaryInfo_Panel/GetGuideLabel"));
 	}
 
 	[Fact]
@@ -154,7 +154,7 @@ public class SecretaryTests : PlayTest
 		Run(Info + "1");
 		Assert.Equal("10ko-8", Label("SecretaryInfo_Panel/GradeUp_Button/UpGem_Label"));
 		Run("SecreGradeUp_Btn SecretaryInfo_Panel");
-		Assert.True(Active("SecretaryUpConfirmObj"));
+		Assert.True(Shown("SecretaryUpConfirmObj"));
 		Assert.Equal("ko-204 1ko-1002", Label("SecretaryUpConfirmObj/Npc_Info/NpcName_Label"));
 		Run("SecreGradeUpConfirm_Confirm_Btn SecretaryUpConfirmObj");
 		Assert.Equal((1, 5), (gm.npc_1.Grade, gm.gamedata.gem));
@@ -162,7 +162,7 @@ public class SecretaryTests : PlayTest
 		Assert.Equal("ko-279 : ko-270 (29.10ko-280)", Label("SecretaryInfo_Panel/Work_Label"));
 		Assert.Equal("ko-287 : ko-4 2447ko-63 ", Label("SecretaryInfo_Panel/Pay_Label"));
 		Assert.Equal("ko-204   1 ko-282 ko-297", Label("SecretaryUpSuccessObj/Content/Title_Label"));
-		Assert.False(Active("SecretaryUpConfirmObj"));
+		Assert.False(Shown("SecretaryUpConfirmObj"));
 	}
 
 	[Fact]
@@ -178,7 +178,7 @@ public class SecretaryTests : PlayTest
 		Run(icon);
 		Assert.Equal((2, "ko-1008 1ko-200"), (gm.npc_1.WorkPosition, Label("SecretaryArrange_Panel/Country_Label")));
 		Run("SecretaryArrange_Open");
-		Assert.False(Active("SecretaryArrange_Panel"));
+		Assert.False(Shown("SecretaryArrange_Panel"));
 		Assert.Equal("ko-20", Label("SecretaryIcon_Group/Secretary_1/WorkPostition/Work_Label"));
 	}
 
@@ -199,11 +199,11 @@ public class SecretaryTests : PlayTest
 		UISlider companyBar = Play.Resolve("SecretaryIcon_Group/Secretary_2/Secretary_Progress").GetComponent<UISlider>();
 		Run("wait 27");
 		Assert.Equal(0f, companyBar.value);
-		Assert.True(Active("HouseMini/HouseMini_1/HouseMini_Event_1"));
+		Assert.True(Shown("HouseMini/HouseMini_1/HouseMini_Event_1"));
 		Assert.InRange(houseBar.value, 0.05f, 0.15f);
 		Run("wait 4");
 		Assert.Equal(0, gm.house[1].HouseRepair);
-		Assert.False(Active("HouseMini/HouseMini_1/HouseMini_Event_1"));
+		Assert.False(Shown("HouseMini/HouseMini_1/HouseMini_Event_1"));
 		Assert.StartsWith("ko-997  ko-4 ", Label("HouseMini/HouseMini_1/HouseRepairObj"));
 		Assert.InRange(houseBar.value, 0.85f, 1f);
 		Assert.Equal(0f, companyBar.value);
@@ -225,7 +225,7 @@ public class SecretaryTests : PlayTest
 		GameManager gm = Begin(g => { Hire(g.npc_3); g.gamedata.Manager = 3; });
 		gm.npc_3.representNum = 2;
 		Run("Manager_Set");
-		Assert.True(Active("Manage"));
+		Assert.True(Shown("Manage"));
 		Assert.Equal("char_3_1", Play.Resolve("Manage/Manager_Image").GetComponent<UISprite>().spriteName);
 		GameObject bubble = Play.Resolve("ManagerTalk_Obj");
 		for (int day = 0; day < 60 && !bubble.activeSelf; day++) Run("wait 1");
@@ -254,7 +254,7 @@ public class SecretaryTests : PlayTest
 		Run(Info + "5");
 		Run("SecreGradeUp_Btn SecretaryInfo_Panel");
 		Assert.Equal("ko-3760", Label("SystemMessageText"));
-		Assert.False(Active("SecretaryUpConfirmObj"));
+		Assert.False(Shown("SecretaryUpConfirmObj"));
 		Run("SecretaryImage_change SecretaryInfo_Panel/CharImage_Button_2");
 		Run("Secretary_GemOpen SecretaryInfo_Panel");
 		Assert.Equal("ko-3761", Label("SystemMessageText"));
@@ -281,6 +281,4 @@ public class SecretaryTests : PlayTest
 		npc.GemOpen_1 = 1;
 		npc.secretary = 1;
 	}
-
-	static bool Active(string path) { return Play.Resolve(path).activeSelf; }
 }
