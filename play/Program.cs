@@ -59,10 +59,8 @@ public static class Play
 		if (name != "play") return;
 		foreach (KeyValuePair<string, string> text in Texts)
 		{
-			string[] parts = text.Key.Split('/');
-			Transform current = Resolve(parts[0]).transform;
-			foreach (string part in parts.Skip(1)) current = current.Find(part);
-			current.GetComponent<UILabel>().text = text.Value;
+			int slash = text.Key.IndexOf('/');
+			Resolve(text.Key.Substring(0, slash)).transform.Find(text.Key.Substring(slash + 1)).GetComponent<UILabel>().text = text.Value;
 		}
 	}
 
