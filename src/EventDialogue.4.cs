@@ -13,43 +13,43 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Npc_1_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_1.eventStep, gameManager.npc_1, step => gameManager.npc_1.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_1.eventStep, gameManager.npc_1, step => gameManager.npc_1.eventStep = step, 3, 1);
 	}
 
 	public void Event_Dialog_Npc_2_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_2.eventStep, gameManager.npc_2, step => gameManager.npc_2.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_2.eventStep, gameManager.npc_2, step => gameManager.npc_2.eventStep = step, 1, 2);
 	}
 
 	public void Event_Dialog_Npc_3_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_3.eventStep, gameManager.npc_3, step => gameManager.npc_3.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_3.eventStep, gameManager.npc_3, step => gameManager.npc_3.eventStep = step, 3, 3);
 	}
 
 	public void Event_Dialog_Npc_4_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_4.eventStep, gameManager.npc_4, step => gameManager.npc_4.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_4.eventStep, gameManager.npc_4, step => gameManager.npc_4.eventStep = step, 3, 4);
 	}
 
 	public void Event_Dialog_Npc_5_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_5.eventStep, gameManager.npc_5, step => gameManager.npc_5.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_5.eventStep, gameManager.npc_5, step => gameManager.npc_5.eventStep = step, 4, 5);
 	}
 
 	public void Event_Dialog_Npc_8_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_8.eventStep, gameManager.npc_8, step => gameManager.npc_8.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_8.eventStep, gameManager.npc_8, step => gameManager.npc_8.eventStep = step, 3, 8);
 	}
 
 	public void Event_Dialog_Npc_9_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_9.eventStep, gameManager.npc_9, step => gameManager.npc_9.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_9.eventStep, gameManager.npc_9, step => gameManager.npc_9.eventStep = step, 4, 9);
 	}
 
 	public void Event_Dialog_Npc_11_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_11.eventStep, gameManager.npc_11, step => gameManager.npc_11.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_11.eventStep, gameManager.npc_11, step => gameManager.npc_11.eventStep = step, 2, 11);
 	}
 
 	public void Event_Dialog_Npc_12_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_12.eventStep, gameManager.npc_12, step => gameManager.npc_12.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_12.eventStep, gameManager.npc_12, step => gameManager.npc_12.eventStep = step, 5, 12);
 	}
 
 	public void Event_Dialog_Npc_13_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_13.eventStep, gameManager.npc_13, step => gameManager.npc_13.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_13.eventStep, gameManager.npc_13, step => gameManager.npc_13.eventStep = step, 4, 13);
 	}
 
 	public void Event_Dialog_Npc_96_Talk(GameManager gameManager){
@@ -57,7 +57,7 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Npc_99_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.npc_99.eventStep, gameManager.npc_99, step => gameManager.npc_99.eventStep = step);
+		Event_Dialog_Notice(gameManager, gameManager.npc_99.eventStep, gameManager.npc_99, step => gameManager.npc_99.eventStep = step, 1, 99);
 	}
 
 	/// <summary>
@@ -70,7 +70,7 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Company_102_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.company[2].eventStep, null, step => { gameManager.company[2].eventStep = step; gameManager.npc_23.eventStep = step; });
+		Event_Dialog_Notice(gameManager, gameManager.company[2].eventStep, null, step => { gameManager.company[2].eventStep = step; gameManager.npc_23.eventStep = step; }, 4, 23, gameManager.npc_23);
 	}
 
 	public void Event_Dialog_Company_103_Talk(GameManager gameManager){
@@ -82,7 +82,7 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Company_105_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.company[5].eventStep, null, step => { gameManager.company[5].eventStep = step; gameManager.npc_25.eventStep = step; });
+		Event_Dialog_Notice(gameManager, gameManager.company[5].eventStep, null, step => { gameManager.company[5].eventStep = step; gameManager.npc_25.eventStep = step; }, 3, 25, gameManager.npc_25);
 	}
 
 	public void Event_Dialog_Company_106_Talk(GameManager gameManager){
@@ -90,7 +90,7 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Company_107_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.company[7].eventStep, null, step => { gameManager.company[7].eventStep = step; gameManager.npc_27.eventStep = step; });
+		Event_Dialog_Notice(gameManager, gameManager.company[7].eventStep, null, step => { gameManager.company[7].eventStep = step; gameManager.npc_27.eventStep = step; }, 4, 27, gameManager.npc_27);
 	}
 
 	public void Event_Dialog_Company_108_Talk(GameManager gameManager){
@@ -98,7 +98,7 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Company_109_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.company[9].eventStep, null, step => { gameManager.company[9].eventStep = step; gameManager.npc_28.eventStep = step; });
+		Event_Dialog_Notice(gameManager, gameManager.company[9].eventStep, null, step => { gameManager.company[9].eventStep = step; gameManager.npc_28.eventStep = step; }, 2, 28, gameManager.npc_28);
 	}
 
 	public void Event_Dialog_Company_110_Talk(GameManager gameManager){
@@ -114,7 +114,7 @@ public partial class EventDialogue {
 	}
 
 	public void Event_Dialog_Company_116_Talk(GameManager gameManager){
-		Event_Dialog_Notice(gameManager, gameManager.company[16].eventStep, null, step => { gameManager.company[16].eventStep = step; gameManager.npc_31.eventStep = step; });
+		Event_Dialog_Notice(gameManager, gameManager.company[16].eventStep, null, step => { gameManager.company[16].eventStep = step; gameManager.npc_31.eventStep = step; }, 4, 31, gameManager.npc_31);
 	}
 
 
@@ -125,9 +125,12 @@ public partial class EventDialogue {
 	/// speaker (the character, or the player when npc is null) and the event's notice, which the
 	/// notice panel still holds. Case 2 is the closing case: music back, the dialogue closed, and
 	/// outside story mode the next chapter stored through setStep and saved; a replay only leaves
-	/// story mode.
+	/// story mode. In chapter choiceStep the line is followed by the two-choice panel choiceNum
+	/// (Dialog_Confirm2); its button moves DialogIndex to that character's branch, which sets her
+	/// feeling (first button 100, second -100) outside story mode and then closes as case 2 does.
+	/// choiceNpc is the character chosen for, the speaker unless a company tells her story.
 	/// </summary>
-	void Event_Dialog_Notice(GameManager gameManager, int eventStep, Npc npc, Action<int> setStep){
+	void Event_Dialog_Notice(GameManager gameManager, int eventStep, Npc npc, Action<int> setStep, int choiceStep = 0, int choiceNum = 0, Npc choiceNpc = null){
 
 		int stepP = 0;
 
@@ -153,7 +156,19 @@ public partial class EventDialogue {
 			gameManager.DialogIndex++;
 			gameManager.Dialog_End();
 
+			if(choiceNum != 0 && stepP == choiceStep){
+				gameManager.Dialog_Confirm2(choiceNum);
+				// No case has index 0: a tap on the dialogue waits for the choice's button.
+				gameManager.DialogIndex = 0;
+			}
+
 			break;
+		case 15: case 30: case 40: case 60: case 80:
+			// The branch a choice button moved to (Dialog_Confirm2_Select_1 or _2).
+			if(gameManager.StoryModeNum == 0){
+				(choiceNpc ?? npc).feeling = (choiceNpc ?? npc).eventSelect_1 == 1 ? 100 : -100;
+			}
+			goto case 2;
 		case 2:
 
 			if(bgm_on == 1){

@@ -95,6 +95,79 @@ public class StoryEventTests : PlayTest
 		Assert.Equal(1f, Field<float>(game, "TimeScaleFactor"));
 	}
 
+	[Fact]
+	public void TheFirstChoiceWinsHerHeartHerNextChapterAndHerHire()
+	{
+		GameManager game = Npc1Choice();
+		Run("Dialog_Confirm2_Select_1");
+		Assert.False(Shown("Dialog_ConfirmBtn2_Panel"));
+		Run("Dialog_Btn");
+		Assert.False(game.Dialog_Panel.activeSelf);
+		Assert.Equal(100, game.npc_1.feeling);
+		Assert.Equal(4, game.npc_1.eventStep);
+		Assert.Equal(100, EncryptedPlayerPrefs.GetInt("NpcFeeling_1"));
+
+		TouchNpc1In(game, 12);
+		Run("Dialog_Btn");
+		Assert.Equal(5, game.npc_1.eventStep);
+		Run("TabButton_3");
+		Assert.True(Shown("Tab3_Panel/Secretary_Grid/Secretary_1/NPC_RedDot"));
+		Run("SecretaryInfo Tab3_Panel/Secretary_Grid/Secretary_1");
+		Assert.True(Shown("SecretaryInfo_Panel/GemOpen_Button"));
+	}
+
+	[Fact]
+	public void TheSecondChoiceFailsHerAndARecoveryReplaysTheChoice()
+	{
+		GameManager game = Npc1Choice();
+		Run("Dialog_Confirm2_Select_2");
+		Run("Dialog_Btn");
+		Assert.Equal(-100, game.npc_1.feeling);
+		Assert.Equal(4, game.npc_1.eventStep);
+		Run("TabButton_3");
+		Run("SecretaryInfo Tab3_Panel/Secretary_Grid/Secretary_1");
+		Assert.True(Shown("SecretaryInfo_Panel/Fail_Button"));
+
+		game.gamedata.gem = 20;
+		Run("Secretary_Recovery SecretaryInfo_Panel");
+		Assert.Equal(0, game.gamedata.gem);
+		Assert.Equal(0, game.npc_1.feeling);
+		Assert.Equal(3, game.npc_1.eventStep);
+		Assert.False(Shown("SecretaryInfo_Panel/Fail_Button"));
+		Run("SecretaryInfo Tab3_Panel/Secretary_Grid/Secretary_1");
+		TouchNpc1In(game, 6);
+		Assert.True(Shown("Dialog_ConfirmBtn2_Panel"));
+	}
+
+	/// <summary>npc_1's chapter 3, played up to its two-choice panel, which a tap on the dialogue leaves open.</summary>
+	GameManager Npc1Choice()
+	{
+		GameManager game = PlayAfterOwnStory();
+		game.house[1].Num = 1;
+		game.gamedata.Company = 1;
+		game.gamedata.ReputationGrade = 5;
+		game.npc_1.eventStep = 3;
+		TouchNpc1In(game, 6);
+		Assert.True(Shown("Dialog_ConfirmBtn2_Panel"));
+		Assert.Equal("ko-4276", Label("Dialog_ConfirmBtn2_Panel/Dialog_ConfirmBtn2_Title_Label"));
+		Run("Dialog_Btn");
+		Assert.True(game.Dialog_Panel.activeSelf);
+		Assert.True(Shown("Dialog_ConfirmBtn2_Panel"));
+		return game;
+	}
+
+	/// <summary>Runs the calendar into that month, then touches npc_1's bubble and opens her chapter.</summary>
+	void TouchNpc1In(GameManager game, int month)
+	{
+		string bubble = "HouseMini/HouseMini_1/HouseMini_Npc";
+		game.gamedata.Month = month - 1;
+		game.gamedata.Day = 29;
+		for (int i = 0; i < 40 && !(game.gamedata.Month == month && Shown(bubble)); i++) Run("wait 0.5");
+		Run("NpcBubbleTouch " + bubble);
+		Run("Event_Message 0 0");
+		Assert.True(game.Dialog_Panel.activeSelf);
+	}
+
 	/// <summary>A new game past its first dialogue, with the player's own story told to its end
 	/// (event 7 leaves step 8), so that no chapter of it comes between.</summary>
 	GameManager PlayAfterOwnStory()
