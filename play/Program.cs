@@ -17,8 +17,33 @@ public static class Play
 	/// <summary>Objects that a scene starts hidden, besides the panels: fields, and the ends of the paths of children the lookups make (a name ending in "_" stands for the numbered markers it begins).</summary>
 	static readonly string[] Hidden = { "StartBtn", "Auction_Btn", "CompanyMini_Profit_1", "CompanyMini_Profit_2", "CompanyMini_Weak", "GlobalMini_Gold", "GlobalMini_Money", "Cooltime", "Auction/Illumi_Btn", "CountrySubTabList", "Company_World", "BG_Company", "Global_World", "BG_Global", "SecretaryUpConfirmObj", "Cooltime_Panel", "ManagerTalk_Obj", "AdvertiseBtn", "SpeedUpBtn", "HouseMini_Event_", "HouseMini_Overdue_" };
 
-	/// <summary>Label texts that a scene holds and no code writes: the cloud-save slot numbers SeverLoad reads.</summary>
-	static readonly Dictionary<string, string> Texts = new Dictionary<string, string> { { "ServerSave_Panel/Save_1/LoadButton/Index", "1" }, { "ServerSave_Panel/Save_2/LoadButton/Index", "2" }, { "ServerSave_Panel/Save_3/LoadButton/Index", "3" } };
+	/// <summary>Label texts that a scene holds and no code writes: the cloud-save slot numbers SeverLoad reads, the first country and city EstateInvest reads before the country panel is opened, and the story buttons' labels (below).</summary>
+	static readonly Dictionary<string, string> Texts = new Dictionary<string, string> { { "ServerSave_Panel/Save_1/LoadButton/Index", "1" }, { "ServerSave_Panel/Save_2/LoadButton/Index", "2" }, { "ServerSave_Panel/Save_3/LoadButton/Index", "3" }, { "Country_Panel/CountryID_Label", "1" }, { "Country_Panel/CityID_Label", "1" } };
+
+	/// <summary>The story-mode boxes, six a page, as StoryMode_Open opens their buttons Story_1, Story_2, ...: a story, then the chapter each next button replays (0: none).</summary>
+	static readonly string[] Stories = new[] { "gamedata 3 4 5 6 7", "npc_99 0 1 2", "gamedata 2 npc_11 1 2 3", "npc_1 1 2 3 4 5 6", "npc_2 1 2 3 4", "npc_3 1 2 3 4 5", "npc_4 1 2 3 4 5", "npc_9 1 2 3 4 5 6", "npc_12 1 2 3 4 5", "npc_13 1 2 3 4 5", "npc_5 1 2 3 4", "npc_96 1 2 3 4", "npc_8 1 2 3 4", "company_1 1" }.Concat(Enumerable.Range(2, 15).Select(c => "company_" + c + " 1 2 3 4")).ToArray();
+
+	/// <summary>Each story button's labels NpcBubbleTouch_Story reads: the chapter and Event_Check's event name.</summary>
+	static Play()
+	{
+		for (int box = 0; box < Stories.Length; box++)
+		{
+			string story = null;
+			int button = 0;
+			foreach (string word in Stories[box].Split(' '))
+			{
+				if (!char.IsDigit(word[0]))
+				{
+					story = word;
+					continue;
+				}
+				string path = "StoryMode_Panel/Page_" + (box / 6 + 1) + "/StoryBox_" + (box % 6 + 1) + "/Story_" + ++button + "/Story_Button/";
+				if (word == "0") continue;
+				Texts[path + "EventNum_Label"] = word;
+				Texts[path + "EventName_Label"] = story + "_event_" + word;
+			}
+		}
+	}
 
 	/// <summary>The scene's main script: GameStartManager or GameManager.</summary>
 	public static MonoBehaviour Script { get; private set; }
@@ -113,7 +138,13 @@ public static class Play
 	/// <summary>Runs frames, then gives back the log and every label whose text changed.</summary>
 	public static List<string> Frames(int count)
 	{
-		for (int i = 0; i < count && !Host.QuitRequested; i++) Host.Frame(FrameTime);
+		// A frame that loads a scene is followed by that scene's first frame, so the next command finds it started.
+		MonoBehaviour script = Script;
+		for (int i = 0; (i < count || Script != script) && !Host.QuitRequested; i++)
+		{
+			script = Script;
+			Host.Frame(FrameTime);
+		}
 		List<string> output = Host.TakeLog();
 		foreach (UILabel label in Host.TakeChangedLabels()) output.Add(label.transform.Path + " = " + label.text.Replace("\n", "\\n"));
 		return output;

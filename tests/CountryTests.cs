@@ -138,6 +138,14 @@ public class CountryTests : PlayTest
 	}
 
 	[Fact]
+	public void AutoTradingBuysAnEstateAfterARestartWithoutThePanelOpened()
+	{
+		GameManager game = Load(g => { g.gamedata.TotalMoney = 1e18m; g.city[1].CityLandBuy = 100; g.country[1].LandAutoBuy = 15; });
+		for (int day = 0; day < 6 && game.country[1].EstateBuyNum == 0; day++) Run("wait 1");
+		Assert.Equal(1, game.country[1].EstateBuyNum);
+	}
+
+	[Fact]
 	public void TheMapCyclesAndItsBubblesPayGoldAndMoney()
 	{
 		GameManager game = Load(g => { g.city[1].CityLandBuy = 100; g.country[1].EstateBuyNum = 1; });

@@ -56,10 +56,6 @@ public class StoryEventTests : PlayTest
 		Run("StoryMode_Open");
 		string button = "StoryMode_Panel/Page_1/StoryBox_4/Story_1/Story_Button";
 		Assert.True(Play.Resolve(button).activeSelf);
-		// The button's labels, as the scene holds them.
-		Play.Resolve(button).transform.Find("EventNum_Label").GetComponent<UILabel>().text = "1";
-		Play.Resolve(button).transform.Find("EventName_Label").GetComponent<UILabel>().text = "npc_1_event_1";
-
 		Run("NpcBubbleTouch_Story " + button);
 		Run("Event_Message 0 0");
 		Assert.Equal("ko-1084", Label("Dialog_Text"));
