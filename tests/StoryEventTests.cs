@@ -49,19 +49,22 @@ public class StoryEventTests : PlayTest
 	}
 
 	[Fact]
-	public void AStoryModeReplayLeavesTheStepAsItWas()
+	public void AStoryModeReplayLeavesTheStepAndTheChoiceAsTheyWere()
 	{
 		GameManager game = PlayAfterOwnStory();
-		game.npc_1.eventStep = 2;
+		game.npc_1.eventStep = 4;
+		game.npc_1.feeling = 100;
 		Run("StoryMode_Open");
-		string button = "StoryMode_Panel/Page_1/StoryBox_4/Story_1/Story_Button";
+		string button = "StoryMode_Panel/Page_1/StoryBox_4/Story_3/Story_Button";
 		Assert.True(Play.Resolve(button).activeSelf);
 		Run("NpcBubbleTouch_Story " + button);
 		Run("Event_Message 0 0");
-		Assert.Equal("ko-1084", Label("Dialog_Text"));
+		Assert.Equal("ko-1086", Label("Dialog_Text"));
+		Run("Dialog_Confirm2_Select_2");
 		Run("Dialog_Btn");
 		Assert.False(game.Dialog_Panel.activeSelf);
-		Assert.Equal(2, game.npc_1.eventStep);
+		Assert.Equal(4, game.npc_1.eventStep);
+		Assert.Equal(100, game.npc_1.feeling);
 		Assert.Equal(0, game.StoryModeNum);
 		// Time stays stopped while the story panel is open.
 		Assert.Equal(0f, Field<float>(game, "TimeScaleFactor"));
