@@ -294,7 +294,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         if (GemGetCheck) //알바광고
         {
             // The action runs only once GemGetCoolTime has reached zero or below. Otherwise a
-            // message is shown and time resumes.
+            // message is shown, the ad is no longer pending and time resumes.
             if (GemGetCoolTime <= 0)
             {
                 SoundEffect_Select(9);
@@ -303,6 +303,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             }
             else
             {
+                GemGetCheck = false;
                 TimeScaleFactor = 1f;
                 SystemMessage(TextData[3749]);
             }

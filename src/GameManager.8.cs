@@ -629,6 +629,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         }
         // Runs after every house has its loaded rate and its price.
         SecreGradeApply();
+        houseSumNum();
         
         // A company step of 0 is raised to 1, as for the NPCs above.
         for (int i = 1; i <= CompanyMax; i++)

@@ -1,7 +1,9 @@
 // Stands in for the offerwall plugin (namespace Dalronor, class Plugin). It holds the player's
-// offerwall points, read once from the setting GAME_OFFERWALL_POINTS (default 0), reports them to
-// the game object named at init and lets the game spend them.
+// offerwall points, read once from the setting GAME_OFFERWALL_POINTS (default 0) less those already
+// spent, reports them to the game object named at init and lets the game spend them. What is spent
+// is kept in the data folder (offerwall.txt), so each point is paid once across starts.
 using System;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
 
@@ -13,11 +15,16 @@ namespace Dalronor
 
         private string objectName;
         private int points;
+        private int spent;
+
+        private static string SpentFile { get { return Path.Combine(Host.DataFolder, "offerwall.txt"); } }
 
         private Plugin()
         {
             int parsed;
             points = int.TryParse(Host.Setting("GAME_OFFERWALL_POINTS", "0"), out parsed) ? parsed : 0;
+            spent = File.Exists(SpentFile) && int.TryParse(File.ReadAllText(SpentFile), out parsed) ? parsed : 0;
+            points = Math.Max(0, points - spent);
         }
 
         public static Plugin Instance
@@ -63,10 +70,13 @@ namespace Dalronor
             }
         }
 
-        // Spends points for the item; never below zero.
+        // Spends points for the item, never below zero, and keeps the total spent in the data folder.
         public void purchaseItem(string itemId, int point)
         {
-            points = Math.Max(0, points - point);
+            int paid = Math.Min(points, point);
+            points -= paid;
+            spent += paid;
+            File.WriteAllText(SpentFile, spent.ToString());
         }
 
         public void open(string deviceId)

@@ -100,6 +100,25 @@ public class GemShopTests : PlayTest
 	}
 
 	[Fact]
+	public void AnAdRefusedDuringTheCooldownIsNotPlayedByALaterConfirm()
+	{
+		GameManager game = StartPlay();
+		game.gamedata.AddReset = 1;
+		Run("GemGet_Btn");
+		Run("ConfirmBTN2_ConfirmBtn");
+		Run("GemGet_Btn");
+		Run("ConfirmBTN2_ConfirmBtn");
+		Assert.Equal("ko-3749", Label("SystemMessageText"));
+		Run("GemReset_Btn");
+		Run("ConfirmBTN2_ConfirmBtn");
+		int gems = game.gamedata.gem;
+		Run("BonuseEstateButtonClick");
+		Run("ConfirmBTN2_ConfirmBtn");
+		Assert.Equal("ko-3752", Label("SystemMessageText"));
+		Assert.Equal(gems, game.gamedata.gem);
+	}
+
+	[Fact]
 	public void OfferwallPointsBecomeGemsOnce()
 	{
 		Environment.SetEnvironmentVariable("GAME_OFFERWALL_POINTS", "5");
@@ -112,6 +131,8 @@ public class GemShopTests : PlayTest
 			Assert.Equal(12, game.gamedata.gem);
 			Run("AppangOpen");
 			Assert.Contains("offerwall opened", Output);
+			Restart();
+			Assert.Equal("12 ko-8", Label("GemText"));
 		}
 		finally
 		{

@@ -197,6 +197,19 @@ public class HouseTests : PlayTest
 	}
 
 	[Fact]
+	public void TheOwnedHouseCountComesBackAfterARestartAndKeepsTheLimit()
+	{
+		GameManager gm = Begin(0);
+		gm.house[1].Num = 5;
+		gm = Restart();
+		Assert.Equal("ko-14 (5/5)", Label("HouseMaxNum_Text"));
+		gm.gamedata.TotalMoney = 100000000m;
+		Run("HousePurchase HouseListGrid/2");
+		Refused(gm, "HousePurchase_Confirm House_Panel", 3739);
+		Assert.Equal(0, gm.house[2].Num);
+	}
+
+	[Fact]
 	public void RentIsPaidDailyAndOverdueRentIsCollectedByATouch()
 	{
 		GameManager gm = Begin(0);
