@@ -408,7 +408,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener {
                 AddMoney = (decimal)80000.0 + ((gamedata.ReputationGrade - 3) * (gamedata.ReputationGrade - 3) * 10000);
             }
 
-            if (gamedata.ReputationGrade >= 20 && gamedata.MonthMoney / (decimal)0.7 > AddMoney * 30) {
+            if (gamedata.ReputationGrade >= 20 && gamedata.MonthMoney * (decimal)0.7 * (decimal)0.03 > AddMoney) {
                 AddMoney = gamedata.MonthMoney * (decimal)0.7 * (decimal)0.03;
             }
             gamedata.TotalMoney += AddMoney;
