@@ -365,11 +365,14 @@ public partial class GameManager : EventHandler, UnityEngine.Purchasing.IStoreLi
 
     public void EstateInvest(int auto, int coIndex)
     {
-        int countryIndex;
-        int cityIndex;
+        int countryIndex = coIndex;
+        int cityIndex = 1;
 
-        countryIndex = System.Convert.ToInt32(Country_Panel.transform.FindChild("CountryID_Label").GetComponent<UILabel>().text);
-        cityIndex = System.Convert.ToInt32(Country_Panel.transform.FindChild("CityID_Label").GetComponent<UILabel>().text);
+        if (auto == 0)
+        {
+            countryIndex = System.Convert.ToInt32(Country_Panel.transform.FindChild("CountryID_Label").GetComponent<UILabel>().text);
+            cityIndex = System.Convert.ToInt32(Country_Panel.transform.FindChild("CityID_Label").GetComponent<UILabel>().text);
+        }
 
         int selectIndex = (6 * countryIndex) - (6 - cityIndex);
 
