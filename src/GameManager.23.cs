@@ -43,6 +43,10 @@ public partial class GameManager : Dalronor.EventHandler , IStoreListener
                                 // Each unpaid repair becomes one vacancy. For example, 2 repairs
                                 // left for 3 months add 2 to HouseEmpty.
                                 house[i].HouseEmpty += house[i].HouseRepair;
+                                if (house[i].HouseEmpty > house[i].Num)
+                                {
+                                    house[i].HouseEmpty = house[i].Num;
+                                }
                                 if (HouseMini.activeSelf)
                                 {
                                     GameObject HouseNotice = Instantiate(HouseEmptyObj, transform.position, Quaternion.identity) as GameObject;
