@@ -11,7 +11,7 @@ public partial class GameManager : Dalronor.EventHandler ,IStoreListener {
 		string loaddata = System.Text.Encoding.Default.GetString(data);
 		string[] load = loaddata.Split ('@');
 
-		if (load.Length >= 2043) {
+		if (load.Length >= 2402) {
 			int SG = Convert.ToInt32 (load [2400]);
 			if (SG > 93) {
 				SystemMessage (TextData [4762]);
