@@ -97,7 +97,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 					HouseEvent_Panel.transform.FindChild ("Confirm_Button_3btn").gameObject.SetActive (true);
 					HouseEvent_Panel.transform.FindChild ("ShortSale").FindChild ("House_Image").GetComponent<UISprite> ().spriteName = house [HouseNumber].HouseImage;
 					HouseEvent_Panel.transform.FindChild ("ShortSale").FindChild ("Title_Label").GetComponent<UILabel> ().text = string.Format ("{0} {1}", house [HouseNumber].Name, TextData [1021]);
-					HouseEvent_Panel.transform.FindChild ("Content_Label").GetComponent<UILabel> ().text = string.Format ("{0} {1} [FFFF00]{2}{3} {4}[-]\n{4} {5}[-] {6}", 
+					HouseEvent_Panel.transform.FindChild ("Content_Label").GetComponent<UILabel> ().text = string.Format ("{0} {1} [FFFF00]{2}{3} {4}[-]\n{5} {6}[-] {7}", 
 					                                                                                                      house [HouseNumber].Name, TextData [1022], (5 + (RandomPrice2 * 5)), "%", TextData [1023],
 			                                                                                                              TextData [4],
 					                                                                                                      moneyPrintString (house [HouseNumber].Price * (100 - (5 + (RandomPrice2 * 5))) * 0.01m),
