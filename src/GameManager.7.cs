@@ -133,25 +133,25 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         {
             EncryptedPlayerPrefs.SetInt("NpcEventStep_5", npc_5.eventStep);
         }
-        if (!EncryptedPlayerPrefs.HasKey("NpcEventStep_96"))
+        if (!PlayerPrefs.HasKey("NpcEventStep_96"))
         {
-            EncryptedPlayerPrefs.SetInt("NpcEventStep_96", npc_96.eventStep);
+            PlayerPrefs.SetInt("NpcEventStep_96", npc_96.eventStep);
         }
         if (!EncryptedPlayerPrefs.HasKey("NpcEventStep_8"))
         {
             EncryptedPlayerPrefs.SetInt("NpcEventStep_8", npc_8.eventStep);
         }
-        if (!EncryptedPlayerPrefs.HasKey("NpcEventStep_23"))
+        if (!PlayerPrefs.HasKey("NpcEventStep_23"))
         {
-            EncryptedPlayerPrefs.SetInt("NpcEventStep_23", npc_23.eventStep);
+            PlayerPrefs.SetInt("NpcEventStep_23", npc_23.eventStep);
         }
-        if (!EncryptedPlayerPrefs.HasKey("NpcEventStep_25"))
+        if (!PlayerPrefs.HasKey("NpcEventStep_25"))
         {
-            EncryptedPlayerPrefs.SetInt("NpcEventStep_25", npc_25.eventStep);
+            PlayerPrefs.SetInt("NpcEventStep_25", npc_25.eventStep);
         }
-        if (!EncryptedPlayerPrefs.HasKey("NpcEventStep_27"))
+        if (!PlayerPrefs.HasKey("NpcEventStep_27"))
         {
-            EncryptedPlayerPrefs.SetInt("NpcEventStep_27", npc_27.eventStep);
+            PlayerPrefs.SetInt("NpcEventStep_27", npc_27.eventStep);
         }
 
         //-2번 비서진행
@@ -362,6 +362,10 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         if (!PlayerPrefs.HasKey("NpcGrade_9"))
         {
             PlayerPrefs.SetInt("NpcGrade_9", npc_9.Grade);
+        }
+        if (!PlayerPrefs.HasKey("NpcGrade_11"))
+        {
+            PlayerPrefs.SetInt("NpcGrade_11", npc_11.Grade);
         }
         if (!PlayerPrefs.HasKey("NpcGrade_12"))
         {
