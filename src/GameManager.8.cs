@@ -34,6 +34,11 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             EncryptedPlayerPrefs.SetString("ReputationS",reputeS);
         }
         
+        if (EncryptedPlayerPrefs.GetString("ReputationS") == String.Empty)
+        {
+            EncryptedPlayerPrefs.SetString("ReputationS", "0");
+        }
+
         // Whichever branch ran, the reputation always ends up as the value parsed from
         // ReputationS.
         gamedata.Reputation = Convert.ToUInt64(EncryptedPlayerPrefs.GetString("ReputationS"));
