@@ -801,7 +801,7 @@ public void ServerSave_Panel_Open()
 	        cs.Write( arrByte, 0, arrByte.Length );
 	        cs.FlushFinalBlock();
 
-        	string aaa = Encoding.Default.GetString( ms.GetBuffer() );
+        	string aaa = Encoding.Default.GetString( ms.ToArray() );
 
         	byte[] charBuffer  = System.Text.Encoding.Default.GetBytes(aaa);
 
