@@ -54,93 +54,93 @@ public partial class GameManager{
 	/// Manager to companies (1) and Worker to global holdings (2).
 	/// </summary>
 	void SecretarySystem_Work_Select(){ //비서시스템에 따른 업무선택사항
-		// This only checks that at least one helper is hired. The per-slot checks below look at
-		// the bar alone.
+		// This only checks that at least one helper is hired. The per-slot checks below also
+		// require that slot's own helper to be hired.
 		if(npc_1.secretary==1 || npc_3.secretary==1 || npc_4.secretary==1 || npc_9.secretary==1 || npc_12.secretary==1 || npc_13.secretary==1 || npc_5.secretary==1 || npc_11.secretary==1 || npc_96.secretary==1 || npc_8.secretary==1 || npc_23.secretary==1 || npc_25.secretary==1 || npc_27.secretary==1 || npc_28.secretary==1 || npc_29.secretary==1 || npc_30.secretary==1 || npc_31.secretary==1){
 			// This fires only while the bar reads exactly 0. A WorkPosition other than Boss,
 			// Manager or Worker does nothing here, so that bar stays empty. The second argument is
 			// the slot number, not the npc number.
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_1").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_1.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_1").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_1.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,1);
 				else if(npc_1.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,1);
 				else if(npc_1.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,1);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_2").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_3.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_2").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_3.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,2);
 				else if(npc_3.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,2);
 				else if(npc_3.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,2);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_3").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_4.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_3").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_4.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,3);
 				else if(npc_4.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,3);
 				else if(npc_4.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,3);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_4").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_9.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_4").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_9.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,4);
 				else if(npc_9.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,4);
 				else if(npc_9.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,4);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_5").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_12.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_5").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_12.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,5);
 				else if(npc_12.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,5);
 				else if(npc_12.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,5);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_6").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_13.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_6").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_13.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,6);
 				else if(npc_13.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,6);
 				else if(npc_13.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,6);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_7").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_5.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_7").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_5.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,7);
 				else if(npc_5.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,7);
 				else if(npc_5.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,7);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_8").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_11.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_8").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_11.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,8);
 				else if(npc_11.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,8);
 				else if(npc_11.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,8);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_9").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_96.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_9").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_96.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,9);
 				else if(npc_96.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,9);
 				else if(npc_96.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,9);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_10").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_8.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_10").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_8.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,10);
 				else if(npc_8.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,10);
 				else if(npc_8.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,10);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_11").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_23.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_11").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_23.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,11);
 				else if(npc_23.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,11);
 				else if(npc_23.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,11);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_12").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_25.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_12").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_25.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,12);
 				else if(npc_25.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,12);
 				else if(npc_25.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,12);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_13").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_27.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_13").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_27.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,13);
 				else if(npc_27.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,13);
 				else if(npc_27.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,13);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_14").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_28.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_14").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_28.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,14);
 				else if(npc_28.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,14);
 				else if(npc_28.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,14);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_15").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_29.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_15").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_29.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,15);
 				else if(npc_29.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,15);
 				else if(npc_29.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,15);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_16").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_30.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_16").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_30.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,16);
 				else if(npc_30.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,16);
 				else if(npc_30.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,16);
 			}
-			if(SecretaryIcon_Group.transform.FindChild("Secretary_17").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
+			if(npc_31.secretary==1 && SecretaryIcon_Group.transform.FindChild("Secretary_17").FindChild("Secretary_Progress").GetComponent<UISlider>().value==0){
 				if(npc_31.WorkPosition==(int)HumanJob.Boss) SecretarySystem_Work(0,17);
 				else if(npc_31.WorkPosition==(int)HumanJob.Manager) SecretarySystem_Work(1,17);
 				else if(npc_31.WorkPosition==(int)HumanJob.Worker) SecretarySystem_Work(2,17);
