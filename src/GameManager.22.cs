@@ -504,15 +504,14 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 
 
                     // This price is only displayed, and nothing is charged here. Unemployed, the
-                    // base is 50,000. At ReputationGrade 20 or more with MonthMoney / 0.7 above
-                    // 1,500,000, it becomes MonthMoney × 0.7 × 0.03. A MonthMoney of 3,000,000
-                    // gives 63,000.
+                    // base is 50,000. At ReputationGrade 20 or more it becomes MonthMoney × 0.7 ×
+                    // 0.03 where that is more. A MonthMoney of 3,000,000 gives 63,000.
                     if (gamedata.Company == 0)
                     {
                         decimal TempPrice = 50000;
                         if (gamedata.ReputationGrade >= 20)
                         {
-                            if (gamedata.MonthMoney / (decimal)0.7 > (TempPrice * 30))
+                            if (((gamedata.MonthMoney * (decimal)0.7) * (decimal)0.03) > TempPrice)
                             {
                                 TempPrice = ((gamedata.MonthMoney * (decimal)0.7) * (decimal)0.03);
                             }
@@ -524,12 +523,12 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
                     else
                     {
                         // Employed base is 80,000 + (grade − 3)² × 10,000. Grade 5 gives 120,000
-                        // and grade 20 gives 2,970,000. The MonthMoney switch then needs
-                        // MonthMoney / 0.7 above 30 times that base.
+                        // and grade 20 gives 2,970,000. The MonthMoney amount replaces it only
+                        // where it is more.
                         decimal TempPrice = 80000 + ((gamedata.ReputationGrade - 3) * (gamedata.ReputationGrade - 3) * 10000);
                         if (gamedata.ReputationGrade >= 20)
                         {
-                            if (gamedata.MonthMoney / (decimal)0.7 > (TempPrice * 30))
+                            if (((gamedata.MonthMoney * (decimal)0.7) * (decimal)0.03) > TempPrice)
                             {
                                 TempPrice = ((gamedata.MonthMoney * (decimal)0.7) * (decimal)0.03);
                             }
