@@ -41,6 +41,10 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             PlayerPrefs.SetString("ReputationS", NumToString);
 
         }
+        if (PlayerPrefs.GetString("ReputationS") == string.Empty)
+        {
+            PlayerPrefs.SetString("ReputationS", "0");
+        }
         // Runs whether or not the block above ran and replaces the in-memory value, so
         // "ReputationS" is the only source from here on.
         gamedata.Reputation = Convert.ToUInt64(PlayerPrefs.GetString("ReputationS"));
