@@ -383,6 +383,10 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         {
             EncryptedPlayerPrefs.SetInt("NpcGrade_9", npc_9.Grade);
         }
+        if (!EncryptedPlayerPrefs.HasKey("NpcGrade_11"))
+        {
+            EncryptedPlayerPrefs.SetInt("NpcGrade_11", npc_11.Grade);
+        }
 
         if (!EncryptedPlayerPrefs.HasKey("NpcGrade_12"))
         {
