@@ -153,6 +153,19 @@ public class GemShopTests : PlayTest
 	}
 
 	[Fact]
+	public void PartTimePayAtAHighGradeIsNeverBelowTheBase()
+	{
+		GameManager game = StartPlay();
+		game.gamedata.ReputationGrade = 20;
+		game.country[1].EstateProfit = game.gamedata.MonthMoney = 1200000m;
+		Run("Alba_Btn");
+		Assert.Equal("ko-971 5ko-63 ko-972", Label("ConfirmBtn3_Panel/ConfirmBtn3_Desc1_Label"));
+		Run("ConfirmBTN3_ConfirmBtn1");
+		Run("wait 1");
+		Assert.Equal(50000m, game.gamedata.TotalMoney);
+	}
+
+	[Fact]
 	public void AdvertisingFillsVacantHouses()
 	{
 		GameManager game = StartPlay();
