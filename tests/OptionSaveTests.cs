@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using UnityEngine;
 using Xunit;
 
@@ -72,6 +74,19 @@ public class OptionSaveTests : PlayTest
 		Run("GameStart");
 		Run("wait 0.1");
 		Assert.Equal(0m, ((GameManager)Play.Script).gamedata.TotalMoney);
+	}
+
+	[Fact]
+	public void ACloudSaveFromBeforeTheVersionFieldStillLoads()
+	{
+		GameManager game = StartPlay();
+		game.gamedata.TotalMoney = 70000m;
+		BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+		string save = (string)typeof(GameManager).GetMethod("Gamesavefile", own).Invoke(game, null);
+		string older = string.Join("@", save.Split('@').Take(2400)) + "@";
+		game.gamedata.TotalMoney = 0;
+		typeof(GameManager).GetMethod("CLoudLoadData", own).Invoke(game, new object[] { Encoding.Default.GetBytes(older) });
+		Assert.Equal(70000m, decimal.Parse(EncryptedPlayerPrefs.GetString("totalMoney")));
 	}
 
 	[Fact]
