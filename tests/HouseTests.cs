@@ -266,6 +266,20 @@ public class HouseTests : PlayTest
 	}
 
 	[Fact]
+	public void UnpaidRepairsVacateNoMoreUnitsThanTheHouseHas()
+	{
+		GameManager gm = Begin(0);
+		House h = gm.house[1];
+		h.Num = 2;
+		h.HouseEmpty = h.HouseEmptyCount = 1;
+		h.HouseRepair = 3;
+		h.HouseRepairMonth = 2;
+		NextDay(gm, 4);
+		Assert.Equal(2, h.HouseEmpty);
+		Assert.Equal("[ko-15 2ko-11]", Label("HouseMini/HouseMini_1/HouseMini_Empty/HouseMinEmpty_Label"));
+	}
+
+	[Fact]
 	public void TheAssetSnapshotAtAge10CountsEveryHouse()
 	{
 		GameManager gm = Begin(5000m);
