@@ -34,6 +34,11 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             EncryptedPlayerPrefs.SetString("ReputationS",reputeS);
         }
         
+        if (EncryptedPlayerPrefs.GetString("ReputationS") == String.Empty)
+        {
+            EncryptedPlayerPrefs.SetString("ReputationS", "0");
+        }
+
         // Whichever branch ran, the reputation always ends up as the value parsed from
         // ReputationS.
         gamedata.Reputation = Convert.ToUInt64(EncryptedPlayerPrefs.GetString("ReputationS"));
@@ -377,6 +382,10 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         if (!EncryptedPlayerPrefs.HasKey("NpcGrade_9"))
         {
             EncryptedPlayerPrefs.SetInt("NpcGrade_9", npc_9.Grade);
+        }
+        if (!EncryptedPlayerPrefs.HasKey("NpcGrade_11"))
+        {
+            EncryptedPlayerPrefs.SetInt("NpcGrade_11", npc_11.Grade);
         }
 
         if (!EncryptedPlayerPrefs.HasKey("NpcGrade_12"))
