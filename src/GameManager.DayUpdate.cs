@@ -171,32 +171,32 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 
 					if(gamedata.Age == 10) {					
 						decimal asset40 = 0;
-						for(int num2 = 1; num2 <= HouseMax; num2++) {
-							asset40 += house[num2].Num * house[num2].Price;
+						for(int i = 1; i <= HouseMax; i++) {
+							asset40 += house[i].Num * house[i].Price;
 						}
 						asset40 = asset40 - gamedata.Loan + gamedata.TotalMoney;
 						gamedata.asset40 = asset40;
 					}
 					if(gamedata.Age == 30) {					
 						decimal asset60 = 0;
-						for(int num2 = 1; num2 <= HouseMax; num2++) {
-							asset60 += house[num2].Num * house[num2].Price;
+						for(int i = 1; i <= HouseMax; i++) {
+							asset60 += house[i].Num * house[i].Price;
 						}
 						asset60 = asset60 - gamedata.Loan + gamedata.TotalMoney;
 						gamedata.asset60 = asset60;
 					}
 					if(gamedata.Age == 50) {					
 						decimal asset80 = 0;
-						for(int num2 = 1; num2 <= HouseMax; num2++) {
-							asset80 += house[num2].Num * house[num2].Price;
+						for(int i = 1; i <= HouseMax; i++) {
+							asset80 += house[i].Num * house[i].Price;
 						}
 						asset80 = asset80 - gamedata.Loan + gamedata.TotalMoney;
 						gamedata.asset80 = asset80;
 					}
 					if(gamedata.Age == 70) {					
 						decimal asset100 = 0;
-						for(int num2 = 1; num2 <= HouseMax; num2++) {
-							asset100 += house[num2].Num * house[num2].Price;
+						for(int i = 1; i <= HouseMax; i++) {
+							asset100 += house[i].Num * house[i].Price;
 						}
 						asset100 = asset100 - gamedata.Loan + gamedata.TotalMoney;
 						gamedata.asset100 = asset100;
@@ -322,13 +322,13 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 	private void totalMoneyLoanPay() {
 		gamedata.TotalMoney -= gamedata.LoanMonthPay;
 
-		for (int num3 = 1; num3 <= HouseMax; num3++) {
-			for (int num4 = 0; num4 < house[num3].HouseLoanMoney.Count; num4++) {
-				house[num3].HouseLoanMoney[num4] -= house[num3].Loan / 480;
-				if (house[num3].HouseLoanMoney[num4] <= 0) {
-					gamedata.TotalMoney = gamedata.TotalMoney - house[num3].HouseLoanMoney[num4];
-					house[num3].HouseLoanMoney.RemoveAt(num4);
-					num4--;
+		for (int i = 1; i <= HouseMax; i++) {
+			for (int j = 0; j < house[i].HouseLoanMoney.Count; j++) {
+				house[i].HouseLoanMoney[j] -= house[i].Loan / 480;
+				if (house[i].HouseLoanMoney[j] <= 0) {
+					gamedata.TotalMoney = gamedata.TotalMoney - house[i].HouseLoanMoney[j];
+					house[i].HouseLoanMoney.RemoveAt(j);
+					j--;
 				}
 			}
 		}
@@ -336,35 +336,35 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 	}
 	private void MonthMoney() {
 		decimal monthMoney = 0;
-		for (int num = 1; num <= HouseMax; num++) {
-			monthMoney += (house[num].Num - house[num].HouseEmpty) * house[num].RentPrice;
+		for (int i = 1; i <= HouseMax; i++) {
+			monthMoney += (house[i].Num - house[i].HouseEmpty) * house[i].RentPrice;
 		}
 		decimal companyMoney = 0;
-		for (int num = 1; num <= CompanyMax; num++) {
-			if (company[num].MAPer >= 100) {
-				companyMoney += company[num].MonthProfitPrice / 2;
+		for (int i = 1; i <= CompanyMax; i++) {
+			if (company[i].MAPer >= 100) {
+				companyMoney += company[i].MonthProfitPrice / 2;
 			}
 		}
 		decimal landMoney = 0;
-		for (int num = 1; num <= CountryMax; num++) {
-			landMoney += country[num].EstateProfit;
+		for (int i = 1; i <= CountryMax; i++) {
+			landMoney += country[i].EstateProfit;
 		}
 		gamedata.MonthMoney = monthMoney + companyMoney + landMoney;
 	}
 	
 	private string MonthGold() {
 		decimal minGold = 0;
-		for (int num2 = 1; num2 <= CountryMax; num2++) {
-			for (int num3 = 5; num3 >= 0; num3--) {
-				if (city[6 * num2 - num3].CityLandBuy >= 100) {
-					minGold += city[6 * num2 - num3].GoldGain;
+		for (int i = 1; i <= CountryMax; i++) {
+			for (int j = 5; j >= 0; j--) {
+				if (city[6 * i - j].CityLandBuy >= 100) {
+					minGold += city[6 * i - j].GoldGain;
 				}
 			}
 		}
 		decimal investGold = 0;
-		for (int num = 1; num <= IllumiMax; num++) {
-			if (Illuminati[num].LeveragePercent >= 100) {
-				investGold += Illuminati[num].InvestNum * Illuminati[num].GetGold;
+		for (int i = 1; i <= IllumiMax; i++) {
+			if (Illuminati[i].LeveragePercent >= 100) {
+				investGold += Illuminati[i].InvestNum * Illuminati[i].GetGold;
 			}
 		}
 		decimal minGoldMinusRate = minGold * 0.5m + investGold;
@@ -376,12 +376,12 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 	private void LoanUpdate() {
 		decimal loan = 0;
 		decimal loanMonthPay = 0;
-		for (int num2 = 1; num2 <= HouseMax; num2++) {
+		for (int i = 1; i <= HouseMax; i++) {
 			decimal houseLoanMoney = 0;
-			for (int num3 = 0; num3 < house[num2].HouseLoanMoney.Count; num3++) {
-				houseLoanMoney += house[num2].HouseLoanMoney[num3];
+			for (int j = 0; j < house[i].HouseLoanMoney.Count; j++) {
+				houseLoanMoney += house[i].HouseLoanMoney[j];
 			}
-			loanMonthPay += house[num2].Loan / 480 * house[num2].HouseLoanMoney.Count;
+			loanMonthPay += house[i].Loan / 480 * house[i].HouseLoanMoney.Count;
 			loan += houseLoanMoney;
 		}
 		gamedata.Loan = loan;
@@ -452,197 +452,196 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 	}
 
 	public string moneyPrintString(decimal money) {
-		bool flag = false;
+		bool negative = false;
 		if (money < 0) {
 			money *= -1;
-			flag = true;
+			negative = true;
 		}
 		if(sysLanguage == "Japanese") {
 			money*=0.1m;
 		}
 
-		decimal num = money % 1000000000000000000000000m;
-		decimal num2 = money % 100000000000000000000m;
-		decimal num3 = money % 10000000000000000m;
-		decimal num4 = money % 1000000000000L;
-		decimal num5 = money % 100000000L;
-		decimal num6 = money % 10000L;
-		decimal num7 = (num5 - num6) / 10000L;
-		decimal num8 = (num4 - num5) / 100000000L;
-		decimal num9 = (num3 - num4) / 1000000000000L;
-		decimal num10 = (num2 - num3) / 10000000000000000L;
-		decimal num11 = (num - num2) / 100000000000000000000m;
-		decimal num12 = (money - num) / 1000000000000000000000000m;
-		string str = string.Format("{0:####}", (int)num6);
-		string str2 = string.Format("{0:####}{1}", (int)num7, TextData[63]);
-		string str3 = string.Format("{0:####}{1}", (int)num8, TextData[64]);
-		string str4 = string.Format("{0:####}{1}", (int)num9, TextData[65]);
-		string str5 = string.Format("{0:####}{1}", (int)num10, TextData[66]);
-		string str6 = string.Format("{0:####}{1}", (int)num11, TextData[67]);
-		string str7 = string.Format("{0:####}{1}", (int)num12, TextData[68]);
+		decimal below24 = money % 1000000000000000000000000m;
+		decimal below20 = money % 100000000000000000000m;
+		decimal below16 = money % 10000000000000000m;
+		decimal below12 = money % 1000000000000L;
+		decimal below8 = money % 100000000L;
+		decimal ones = money % 10000L;
+		decimal group4 = (below8 - ones) / 10000L;
+		decimal group8 = (below12 - below8) / 100000000L;
+		decimal group12 = (below16 - below12) / 1000000000000L;
+		decimal group16 = (below20 - below16) / 10000000000000000L;
+		decimal group20 = (below24 - below20) / 100000000000000000000m;
+		decimal group24 = (money - below24) / 1000000000000000000000000m;
+		string group4Text = string.Format("{0:####}{1}", (int)group4, TextData[63]);
+		string group8Text = string.Format("{0:####}{1}", (int)group8, TextData[64]);
+		string group12Text = string.Format("{0:####}{1}", (int)group12, TextData[65]);
+		string group16Text = string.Format("{0:####}{1}", (int)group16, TextData[66]);
+		string group20Text = string.Format("{0:####}{1}", (int)group20, TextData[67]);
+		string group24Text = string.Format("{0:####}{1}", (int)group24, TextData[68]);
 		string text = string.Empty;
 		if (money >= 1000000000000000000000000m) {
-			if (num12 != 0) {
-				text = text + str7 + " ";
+			if (group24 != 0) {
+				text = text + group24Text + " ";
 			}
-			if (num11 != 0) {
-				text = text + str6 + " ";
+			if (group20 != 0) {
+				text = text + group20Text + " ";
 			}
-			if (num10 != 0) {
-				text = text + str5 + " ";
+			if (group16 != 0) {
+				text = text + group16Text + " ";
 			}
 		}
 		if (money < 1000000000000000000000000m && money >= 100000000000000000000m) {
-			if (num11 != 0) {
-				text = text + str6 + " ";
+			if (group20 != 0) {
+				text = text + group20Text + " ";
 			}
-			if (num10 != 0) {
-				text = text + str5 + " ";
+			if (group16 != 0) {
+				text = text + group16Text + " ";
 			}
-			if (num9 != 0) {
-				text = text + str4 + " ";
+			if (group12 != 0) {
+				text = text + group12Text + " ";
 			}
 		}
 		if (money < 100000000000000000000m && money >= 10000000000000000m) {
-			if (num10 != 0) {
-				text = text + str5 + " ";
+			if (group16 != 0) {
+				text = text + group16Text + " ";
 			}
-			if (num9 != 0) {
-				text = text + str4 + " ";
+			if (group12 != 0) {
+				text = text + group12Text + " ";
 			}
-			if (num8 != 0) {
-				text = text + str3 + " ";
+			if (group8 != 0) {
+				text = text + group8Text + " ";
 			}
 		}
 		if (money < 10000000000000000m && money >= 1000000000000L) {
-			if (num9 != 0) {
-				text = text + str4 + " ";
+			if (group12 != 0) {
+				text = text + group12Text + " ";
 			}
-			if (num8 != 0) {
-				text = text + str3 + " ";
+			if (group8 != 0) {
+				text = text + group8Text + " ";
 			}
-			if (num7 != 0) {
-				text = text + str2 + " ";
+			if (group4 != 0) {
+				text = text + group4Text + " ";
 			}
 		}
 		if (money < 1000000000000L && money >= 10000L) {
-			if (num8 != 0) {
-				text = text + str3 + " ";
+			if (group8 != 0) {
+				text = text + group8Text + " ";
 			}
-			if (num7 != 0) {
-				text = text + str2 + " ";
+			if (group4 != 0) {
+				text = text + group4Text + " ";
 			}
 		}
 		if (money < 10000L && money >= 0) {
-			text = string.Format("{0}", (int)num6);
+			text = string.Format("{0}", (int)ones);
 		}
-		if (flag) {
+		if (negative) {
 			text = string.Format("{0}{1}", "-", text);
 		}
 		return text;
 	}
 
 	public string goldPrintString(decimal money) {
-		bool flag = false;
+		bool negative = false;
 		if (money < 0) {
 			money *= -1;
-			flag = true;
+			negative = true;
 		}
 
-		decimal num = money % 1000000000000000000000000m;
-		decimal num2 = money % 100000000000000000000m;
-		decimal num3 = money % 10000000000000000m;
-		decimal num4 = money % 1000000000000L;
-		decimal num5 = money % 100000000L;
-		decimal num6 = money % 10000L;
-		decimal num7 = (num5 - num6) / 10000L;
-		decimal num8 = (num4 - num5) / 100000000L;
-		decimal num9 = (num3 - num4) / 1000000000000L;
-		decimal num10 = (num2 - num3) / 10000000000000000L;
-		decimal num11 = (num - num2) / 100000000000000000000m;
-		decimal num12 = (money - num) / 1000000000000000000000000m;
-		string str = string.Format("{0:####}", (int)num6);
-		string str2 = string.Format("{0:####}{1}", (int)num7, TextData[63]);
-		string str3 = string.Format("{0:####}{1}", (int)num8, TextData[64]);
-		string str4 = string.Format("{0:####}{1}", (int)num9, TextData[65]);
-		string str5 = string.Format("{0:####}{1}", (int)num10, TextData[66]);
-		string str6 = string.Format("{0:####}{1}", (int)num11, TextData[67]);
-		string str7 = string.Format("{0:####}{1}", (int)num12, TextData[68]);
+		decimal below24 = money % 1000000000000000000000000m;
+		decimal below20 = money % 100000000000000000000m;
+		decimal below16 = money % 10000000000000000m;
+		decimal below12 = money % 1000000000000L;
+		decimal below8 = money % 100000000L;
+		decimal ones = money % 10000L;
+		decimal group4 = (below8 - ones) / 10000L;
+		decimal group8 = (below12 - below8) / 100000000L;
+		decimal group12 = (below16 - below12) / 1000000000000L;
+		decimal group16 = (below20 - below16) / 10000000000000000L;
+		decimal group20 = (below24 - below20) / 100000000000000000000m;
+		decimal group24 = (money - below24) / 1000000000000000000000000m;
+		string onesText = string.Format("{0:####}", (int)ones);
+		string group4Text = string.Format("{0:####}{1}", (int)group4, TextData[63]);
+		string group8Text = string.Format("{0:####}{1}", (int)group8, TextData[64]);
+		string group12Text = string.Format("{0:####}{1}", (int)group12, TextData[65]);
+		string group16Text = string.Format("{0:####}{1}", (int)group16, TextData[66]);
+		string group20Text = string.Format("{0:####}{1}", (int)group20, TextData[67]);
+		string group24Text = string.Format("{0:####}{1}", (int)group24, TextData[68]);
 		string text = string.Empty;
 		if (money >= 1000000000000000000000000m) {
-			if (num12 != 0) {
-				text = text + str7 + " ";
+			if (group24 != 0) {
+				text = text + group24Text + " ";
 			}
-			if (num11 != 0) {
-				text = text + str6 + " ";
+			if (group20 != 0) {
+				text = text + group20Text + " ";
 			}
-			if (num10 != 0) {
-				text = text + str5 + " ";
+			if (group16 != 0) {
+				text = text + group16Text + " ";
 			}
 		}
 		if (money < 1000000000000000000000000m && money >= 100000000000000000000m) {
-			if (num11 != 0) {
-				text = text + str6 + " ";
+			if (group20 != 0) {
+				text = text + group20Text + " ";
 			}
-			if (num10 != 0) {
-				text = text + str5 + " ";
+			if (group16 != 0) {
+				text = text + group16Text + " ";
 			}
-			if (num9 != 0) {
-				text = text + str4 + " ";
+			if (group12 != 0) {
+				text = text + group12Text + " ";
 			}
 		}
 		if (money < 100000000000000000000m && money >= 10000000000000000m) {
-			if (num10 != 0) {
-				text = text + str5 + " ";
+			if (group16 != 0) {
+				text = text + group16Text + " ";
 			}
-			if (num9 != 0) {
-				text = text + str4 + " ";
+			if (group12 != 0) {
+				text = text + group12Text + " ";
 			}
-			if (num8 != 0) {
-				text = text + str3 + " ";
+			if (group8 != 0) {
+				text = text + group8Text + " ";
 			}
 		}
 		if (money < 10000000000000000m && money >= 1000000000000L) {
-			if (num9 != 0) {
-				text = text + str4 + " ";
+			if (group12 != 0) {
+				text = text + group12Text + " ";
 			}
-			if (num8 != 0) {
-				text = text + str3 + " ";
+			if (group8 != 0) {
+				text = text + group8Text + " ";
 			}
-			if (num7 != 0) {
-				text = text + str2 + " ";
+			if (group4 != 0) {
+				text = text + group4Text + " ";
 			}
 		}
 		if (money < 1000000000000L && money >= 10000L) {
-			decimal num13 = System.Math.Truncate(money);
-        	decimal num14 = money - num13;
-			string str8 = string.Format("{0:.##}", num14);
+			decimal whole = System.Math.Truncate(money);
+        	decimal fraction = money - whole;
+			string fractionText = string.Format("{0:.##}", fraction);
 			
-			if (num8 != 0) {
-				text = text + str3 + " ";
+			if (group8 != 0) {
+				text = text + group8Text + " ";
 			}
-			if (num7 != 0) {
-				text = text + str2 + " ";
+			if (group4 != 0) {
+				text = text + group4Text + " ";
 			}
-			if (num6 != 0) {
-				text = text + str + string.Empty;
+			if (ones != 0) {
+				text = text + onesText + string.Empty;
 			}
-			if (num14 != 0) {
-				text += str8;
+			if (fraction != 0) {
+				text += fractionText;
 			}
 			text += " ";
 		}
 		if (money < 10000L && money >= 0) {
-			decimal num13 = System.Math.Truncate(money);
-        	decimal num14 = money - num13;
-			string str8 = string.Format("{0:.##}", num14);
-			text = string.Format("{0}", (int)num6);
-			if (num14 != 0) {
-				text += str8;
+			decimal whole = System.Math.Truncate(money);
+        	decimal fraction = money - whole;
+			string fractionText = string.Format("{0:.##}", fraction);
+			text = string.Format("{0}", (int)ones);
+			if (fraction != 0) {
+				text += fractionText;
 			}
 			text += " ";
 		}
-		if (flag) {
+		if (negative) {
 			text = string.Format("{0}{1}", "-", text);
 		}
 		
