@@ -12,8 +12,8 @@ public partial class GameManager : Dalronor.EventHandler ,IStoreListener {
 		string[] load = loaddata.Split ('@');
 
 		if (load.Length >= 2402) {
-			int SG = Convert.ToInt32 (load [2400]);
-			if (SG > 93) {
+			int saveVersion = Convert.ToInt32 (load [2400]);
+			if (saveVersion > 93) {
 				SystemMessage (TextData [4762]);
 				return;
 			}

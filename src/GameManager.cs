@@ -784,8 +784,6 @@ public void ServerSave_Panel_Open()
 		} 
 		else 
 		{
-			string res = returnCode;
-
 			DESCryptoServiceProvider Des = new DESCryptoServiceProvider();
 
         	byte[] key = ASCIIEncoding.ASCII.GetBytes( "DESKEY00" );
@@ -796,16 +794,12 @@ public void ServerSave_Panel_Open()
         	MemoryStream ms = new MemoryStream();
         	CryptoStream cs = new CryptoStream( ms, Des.CreateDecryptor(),CryptoStreamMode.Write );
 
-        	byte[] arrByte = Convert.FromBase64String(res);
+        	byte[] arrByte = Convert.FromBase64String(returnCode);
 
 	        cs.Write( arrByte, 0, arrByte.Length );
 	        cs.FlushFinalBlock();
 
-        	string aaa = Encoding.Default.GetString( ms.ToArray() );
-
-        	byte[] charBuffer  = System.Text.Encoding.Default.GetBytes(aaa);
-
-			CLoudLoadData(charBuffer);
+			CLoudLoadData(ms.ToArray());
 			
 		}
     }
@@ -824,8 +818,6 @@ public void ServerSave_Panel_Open()
 		} 
 		else 
 		{
-			string res = returnCode;
-
 			DESCryptoServiceProvider Des = new DESCryptoServiceProvider();
 
         	byte[] key = ASCIIEncoding.ASCII.GetBytes( "DESKEY00" );
@@ -836,17 +828,17 @@ public void ServerSave_Panel_Open()
         	MemoryStream ms = new MemoryStream();
         	CryptoStream cs = new CryptoStream( ms, Des.CreateDecryptor(),CryptoStreamMode.Write );
 
-        	byte[] arrByte = Convert.FromBase64String(res);
+        	byte[] arrByte = Convert.FromBase64String(returnCode);
 
 	        cs.Write( arrByte, 0, arrByte.Length );
 	        cs.FlushFinalBlock();
 
-        	string aaa = Encoding.Default.GetString( ms.GetBuffer() );
+        	string saveText = Encoding.Default.GetString( ms.GetBuffer() );
 
 
-        	string[] data2 = aaa.Split('@');
+        	string[] saveFields = saveText.Split('@');
 
-        	ServerSave_Panel.transform.FindChild("Save_1").FindChild("Date_Label").GetComponent<UILabel>().text = data2[364];
+        	ServerSave_Panel.transform.FindChild("Save_1").FindChild("Date_Label").GetComponent<UILabel>().text = saveFields[364];
 			
 		}
     }
@@ -865,8 +857,6 @@ public void ServerSave_Panel_Open()
 		} 
 		else 
 		{
-			string res = returnCode;
-
 			DESCryptoServiceProvider Des = new DESCryptoServiceProvider();
 
         	byte[] key = ASCIIEncoding.ASCII.GetBytes( "DESKEY00" );
@@ -877,17 +867,17 @@ public void ServerSave_Panel_Open()
         	MemoryStream ms = new MemoryStream();
         	CryptoStream cs = new CryptoStream( ms, Des.CreateDecryptor(),CryptoStreamMode.Write );
 
-        	byte[] arrByte = Convert.FromBase64String(res);
+        	byte[] arrByte = Convert.FromBase64String(returnCode);
 
 	        cs.Write( arrByte, 0, arrByte.Length );
 	        cs.FlushFinalBlock();
 
-        	string aaa = Encoding.Default.GetString( ms.GetBuffer() );
+        	string saveText = Encoding.Default.GetString( ms.GetBuffer() );
 
 
-        	string[] data2 = aaa.Split('@');
+        	string[] saveFields = saveText.Split('@');
 
-        	ServerSave_Panel.transform.FindChild("Save_2").FindChild("Date_Label").GetComponent<UILabel>().text = data2[364];
+        	ServerSave_Panel.transform.FindChild("Save_2").FindChild("Date_Label").GetComponent<UILabel>().text = saveFields[364];
 			
 		}
     }    
