@@ -11,24 +11,24 @@ public partial class EventDialogue : MonoBehaviour
     /// </summary>
     int bgm_on = 0;
     /// <summary>
-    /// Plays one dialogue line per call. The part comes from tmp and the line from
+    /// Plays one dialogue line per call. The part is picked below and the line comes from
     /// gameManager.DialogIndex. DialogIndex must be 1 on the first call, because only case 1 resets
     /// the slots, music and backdrop. Every case except the last raises DialogIndex by one, and an
     /// index past a part's last case does nothing.
     /// </summary>
     public void Event_Dialog_Company_115_Talk(GameManager gameManager)
     {
-        int tmp = 0;
+        int part = 0;
         // Replay takes priority. Any StoryModeNum of 1 or more picks that part directly. A value
         // of 0 or below falls back to company[15].eventStep, the saved progress.
         if (gameManager.StoryModeNum >= 1)
-            tmp = gameManager.StoryModeNum;
+            part = gameManager.StoryModeNum;
         else
-            tmp = gameManager.company[15].eventStep;
+            part = gameManager.company[15].eventStep;
 
         // Values outside 1 to 4 match no case, so the call does nothing. This includes 0 and the
         // step of 5 left after the last part.
-        switch (tmp)
+        switch (part)
         {
             case 1:
                 // Each case below is one line of part 1, numbered from 1. Case 23 closes the part

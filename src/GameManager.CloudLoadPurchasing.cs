@@ -117,10 +117,9 @@ public partial class GameManager : Dalronor.EventHandler ,IStoreListener {
 			house[i].HouseRate = Convert.ToInt32(load[75+i*9]);
 			house[i].CooltimeNow = Convert.ToInt32(load[76+i*9]);
 
-			string tmp = Convert.ToString(load[77+i*9]);
-			string[] tmp2 = tmp.Split(',');
-			for (int l=0;l<tmp2.Length-1;l++){
-				house [i].HouseDay [l] = Convert.ToInt32 (tmp2 [l]);
+			string[] houseday = load[77+i*9].Split(',');
+			for (int l=0;l<houseday.Length-1;l++){
+				house [i].HouseDay [l] = Convert.ToInt32 (houseday [l]);
 			}
 			int lnum = Convert.ToInt32 (load[78+i*9]);
 			for (int l2=1;l2<=10000;l2++){

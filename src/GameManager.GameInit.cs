@@ -14,35 +14,35 @@ public partial class GameManager : Dalronor.EventHandler, UnityEngine.Purchasing
 			
 			// Monthly pay of every listed NPC whose secretary flag is 1. It is added to the loan
 			// payment as the monthly outgoing.
-			decimal comechk = 0;
-			if(npc_1.secretary == 1){comechk += npc_1.monthPay;}
-			if(npc_3.secretary == 1){comechk += npc_3.monthPay;}
-			if(npc_4.secretary == 1){comechk += npc_4.monthPay;}
-			if(npc_5.secretary == 1){comechk += npc_5.monthPay;}
-			if(npc_8.secretary == 1){comechk += npc_8.monthPay;}
-			if(npc_9.secretary == 1){comechk += npc_9.monthPay;}
-			if(npc_11.secretary == 1){comechk += npc_11.monthPay;}
-			if(npc_12.secretary == 1){comechk += npc_12.monthPay;}
-			if(npc_13.secretary == 1){comechk += npc_13.monthPay;}
-			if(npc_23.secretary == 1){comechk += npc_23.monthPay;}
-			if(npc_25.secretary == 1){comechk += npc_25.monthPay;}
-			if(npc_27.secretary == 1){comechk += npc_27.monthPay;}
-			if(npc_96.secretary == 1){comechk += npc_96.monthPay;}
+			decimal secretaryPay = 0;
+			if(npc_1.secretary == 1){secretaryPay += npc_1.monthPay;}
+			if(npc_3.secretary == 1){secretaryPay += npc_3.monthPay;}
+			if(npc_4.secretary == 1){secretaryPay += npc_4.monthPay;}
+			if(npc_5.secretary == 1){secretaryPay += npc_5.monthPay;}
+			if(npc_8.secretary == 1){secretaryPay += npc_8.monthPay;}
+			if(npc_9.secretary == 1){secretaryPay += npc_9.monthPay;}
+			if(npc_11.secretary == 1){secretaryPay += npc_11.monthPay;}
+			if(npc_12.secretary == 1){secretaryPay += npc_12.monthPay;}
+			if(npc_13.secretary == 1){secretaryPay += npc_13.monthPay;}
+			if(npc_23.secretary == 1){secretaryPay += npc_23.monthPay;}
+			if(npc_25.secretary == 1){secretaryPay += npc_25.monthPay;}
+			if(npc_27.secretary == 1){secretaryPay += npc_27.monthPay;}
+			if(npc_96.secretary == 1){secretaryPay += npc_96.monthPay;}
 			
-			if(npc_28.secretary == 1){comechk += npc_28.monthPay;}
-			if(npc_29.secretary == 1){comechk += npc_29.monthPay;}
-			if(npc_30.secretary == 1){comechk += npc_30.monthPay;}
-			if(npc_31.secretary == 1){comechk += npc_31.monthPay;}
+			if(npc_28.secretary == 1){secretaryPay += npc_28.monthPay;}
+			if(npc_29.secretary == 1){secretaryPay += npc_29.monthPay;}
+			if(npc_30.secretary == 1){secretaryPay += npc_30.monthPay;}
+			if(npc_31.secretary == 1){secretaryPay += npc_31.monthPay;}
 			
 			moneyText.text = string.Format("{0} {1}",TextData[4],moneyPrintString(gamedata.TotalMoney));
 			MonthMoney();
 			
 			// Child labels are looked up by name, so renaming one in the scene breaks these lines.
 			GameDataText.transform.FindChild("LoanMoneyLabel").GetComponent<UILabel>().text = string.Format("{0}  {1} {2}",TextData[5],TextData[4],moneyPrintString(gamedata.Loan));
-			GameDataText.transform.FindChild("LoanMonthMoneyLabel").GetComponent<UILabel>().text = string.Format("{0}  {1} {2}",TextData[6],TextData[4],moneyPrintString(gamedata.LoanMonthPay+comechk));
+			GameDataText.transform.FindChild("LoanMonthMoneyLabel").GetComponent<UILabel>().text = string.Format("{0}  {1} {2}",TextData[6],TextData[4],moneyPrintString(gamedata.LoanMonthPay+secretaryPay));
 			// Net monthly income is MonthMoney minus loan pay minus staff pay. For example, 400 -
 			// 100 - (30 + 20) = 250. It is not clamped and can show negative.
-			GameDataText.transform.FindChild("RealMonthMoneyLabel").GetComponent<UILabel>().text = string.Format("{0}  {1} {2}",TextData[7],TextData[4],moneyPrintString((decimal)(gamedata.MonthMoney-gamedata.LoanMonthPay-comechk)));
+			GameDataText.transform.FindChild("RealMonthMoneyLabel").GetComponent<UILabel>().text = string.Format("{0}  {1} {2}",TextData[7],TextData[4],moneyPrintString((decimal)(gamedata.MonthMoney-gamedata.LoanMonthPay-secretaryPay)));
 
 			GameDataText.transform.FindChild("Gold_Panel").FindChild("Gold_Label").GetComponent<UILabel>().text = string.Format("{0:n0} {1}",goldPrintString(gamedata.gold),"t");
 			GemText.text = string.Format("{0} {1}",gamedata.gem,TextData[8]);

@@ -540,11 +540,11 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             // stops before it. Example: "3,5,7," gives four elements and fills HouseDay[0] to
             // HouseDay[2]. A missing key gives one empty element and fills nothing. HouseDay must
             // have room for every saved value.
-            string[] temp = PlayerPrefs.GetString("HouseDaySave_" + i).Split(',');
+            string[] houseday = PlayerPrefs.GetString("HouseDaySave_" + i).Split(',');
 
-            for (int j = 0; j < temp.Length - 1; j++)
+            for (int j = 0; j < houseday.Length - 1; j++)
             {
-                house[i].HouseDay[j] = Convert.ToInt32(temp[j]);
+                house[i].HouseDay[j] = Convert.ToInt32(houseday[j]);
             }
 
             string[] tempLoan = PlayerPrefs.GetString("HouseLoanMoneySave_" + i).Split(',');

@@ -519,56 +519,56 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 
         // Only Manager values from 1 to 96 get a label. The id is the number in the npc_ field
         // name, and the table below maps it to the grid slot. Any id in range that is not listed
-        // keeps aaa at 1 and marks Secretary_1. An id outside 1..96, including 0, marks no slot.
+        // keeps managerSlot at 1 and marks Secretary_1. An id outside 1..96, including 0, marks no slot.
         if (gamedata.Manager >= 1 && gamedata.Manager <= 96)
         {
-            // aaa is the 1-based slot number used to build the child name "Secretary_" + aaa.
-            int aaa = 1;
+            // managerSlot is the 1-based slot number used to build the child name "Secretary_" + managerSlot.
+            int managerSlot = 1;
 
             if (gamedata.Manager == 1)
-                aaa = 1;
+                managerSlot = 1;
             if (gamedata.Manager == 3)
-                aaa = 2;
+                managerSlot = 2;
             if (gamedata.Manager == 4)
-                aaa = 3;
+                managerSlot = 3;
             if (gamedata.Manager == 9)
-                aaa = 4;
+                managerSlot = 4;
             if (gamedata.Manager == 12)
-                aaa = 5;
+                managerSlot = 5;
             if (gamedata.Manager == 13)
-                aaa = 6;
+                managerSlot = 6;
 
             // The slot order is not ascending by id. npc_5 comes after npc_13 in slot 7, and npc_8
             // follows npc_96 in slot 10, matching the grid order used above.
             if (gamedata.Manager == 5)
-                aaa = 7;
+                managerSlot = 7;
             if (gamedata.Manager == 11)
-                aaa = 8;
+                managerSlot = 8;
             if (gamedata.Manager == 96)
-                aaa = 9;
+                managerSlot = 9;
             if (gamedata.Manager == 8)
-                aaa = 10;
+                managerSlot = 10;
             if (gamedata.Manager == 23)
-                aaa = 11;
+                managerSlot = 11;
             if (gamedata.Manager == 25)
-                aaa = 12;
+                managerSlot = 12;
             if (gamedata.Manager == 27)
-                aaa = 13;
+                managerSlot = 13;
             if (gamedata.Manager == 28)
-                aaa = 14;
+                managerSlot = 14;
             if (gamedata.Manager == 29)
-                aaa = 15;
+                managerSlot = 15;
             if (gamedata.Manager == 30)
-                aaa = 16;
+                managerSlot = 16;
             if (gamedata.Manager == 31)
-                aaa = 17;
+                managerSlot = 17;
 
             // This must run after the per-NPC blocks, because it overwrites the NpcState_Label
             // they set (TextData[277] or ""). NGUI colours the text yellow between [FFFF00] and
-            // [-]. For example, Manager 96 maps to aaa 9, so Secretary_9 shows the yellow
+            // [-]. For example, Manager 96 maps to managerSlot 9, so Secretary_9 shows the yellow
             // TextData[278]. A former manager loses the tag on the next refresh, because the
             // blocks above reset the label first.
-            Tab3_Panel.transform.Find("Secretary_Grid").Find("Secretary_" + aaa).Find("NpcState_Label").GetComponent<UILabel>().text = "[FFFF00]" + TextData[278] + "[-]";
+            Tab3_Panel.transform.Find("Secretary_Grid").Find("Secretary_" + managerSlot).Find("NpcState_Label").GetComponent<UILabel>().text = "[FFFF00]" + TextData[278] + "[-]";
         }
 
         // The tab dot is cleared before the per-NPC checks, and any eligible NPC turns it back on.
