@@ -208,19 +208,19 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 			CompanyProfit(company[i]);
 			int r = UnityEngine.Random.Range(1, 10);
 				if(r == 1 || r == 2) {
-				decimal pp = company[i].MonthProfitPrice * .05m;
+				decimal profit = company[i].MonthProfitPrice * .05m;
 					if(CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild("CompanyMini_Weak").gameObject.activeSelf == true) {
-					pp = pp * .5m;
+					profit = profit * .5m;
 					}
-				gamedata.TotalMoney += pp;
+				gamedata.TotalMoney += profit;
 					if(Company_World.activeSelf == true) {
 					GameObject HouseupObj = Instantiate(HouseMoneyUpObj, this.transform.position, Quaternion.identity) as GameObject;
 					HouseupObj.transform.parent = CompanyMini.transform.FindChild("CompanyMini_" + i);
 					CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild("CompanyMini_Image").GetComponent<TweenHeight>().ResetToBeginning();
 					CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild("CompanyMini_Image").GetComponent<TweenHeight>().Play(true);
-					HouseupObj.GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(pp));
+					HouseupObj.GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(profit));
 						if(CompanyMini.transform.FindChild("CompanyMini_" + i).FindChild("CompanyMini_Weak").gameObject.activeSelf == true) {
-						HouseupObj.GetComponent<UILabel>().text = string.Format("[FF7777]{0} {1}", TextData[4], moneyPrintString(pp));
+						HouseupObj.GetComponent<UILabel>().text = string.Format("[FF7777]{0} {1}", TextData[4], moneyPrintString(profit));
 						}
 					HouseupObj.transform.localScale = new Vector3(1f, 1f, 1f);
 					HouseupObj.transform.localPosition = new Vector3(0, 0, 0);

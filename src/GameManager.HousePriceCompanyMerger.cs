@@ -18,13 +18,13 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 		// Max is how many houses move this call: 1 up to grade 8, 2 for grades 9-16, and 3 above
 		// 16.
 		for(int i = 1; i <= Max;i++){
-			int rand1 = gamedata.ReputationGrade;
-				if(rand1 >= 23){
-					rand1 = 22;
+			int houseRange = gamedata.ReputationGrade;
+				if(houseRange >= 23){
+					houseRange = 22;
 				}
 			// Random.Range with ints excludes the upper bound, so this picks a house from 1 to
-			// rand1; only the first min(grade, 22) houses ever change.
-			int rand = UnityEngine.Random.Range(1, rand1 + 1);
+			// houseRange; only the first min(grade, 22) houses ever change.
+			int rand = UnityEngine.Random.Range(1, houseRange + 1);
 			if(i == 1){
 				a = rand;
 			}
@@ -39,7 +39,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 					// Up to 99 redraws look for a house other than a. If every draw matches, b
 					// keeps the repeated index and that house moves twice in one call.
 					for(int kk = 1;kk <100 ;kk++){
-					rand =  UnityEngine.Random.Range(1, rand1 + 1);
+					rand =  UnityEngine.Random.Range(1, houseRange + 1);
 				
 						if(rand != a){
 							b = rand;
@@ -51,7 +51,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 			if(i == 3){
 				if(rand == a || rand == b){
 					for(int kk = 1;kk <100 ;kk++){
-						rand =  UnityEngine.Random.Range(1, rand1 + 1);
+						rand =  UnityEngine.Random.Range(1, houseRange + 1);
 				
 						if(rand != a && rand != b){
 							c = rand;
@@ -400,11 +400,11 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener {
 			// This is separate from the CompanyOpen flags. From grade 23 the first grade-22 rows
 			// lose their lock visuals, capped at 46 (grade 30 gives 8 rows).
 			if(gamedata.ReputationGrade >= 23){
-				int aa = gamedata.ReputationGrade - 22;
-				if(aa >= 47){
-					aa = 46;
+				int unlockedRows = gamedata.ReputationGrade - 22;
+				if(unlockedRows >= 47){
+					unlockedRows = 46;
 				}
-				for(i = 1;i <= aa;i++){
+				for(i = 1;i <= unlockedRows;i++){
 					CompanyListObj[i].transform.FindChild("CompanyLock").gameObject.SetActive(false);
 					CompanyListObj[i].transform.FindChild("Company_BG").gameObject.SetActive(true);
 					CompanyListObj[i].transform.FindChild("Company_Btn").gameObject.SetActive(true);

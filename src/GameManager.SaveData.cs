@@ -260,32 +260,32 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             EncryptedPlayerPrefs.SetInt("HouseCooltimeOn_" + i, this.house[i].CooltimeOn);
             // A house's HouseDay entries are joined into one string under a single key per house.
             // The loader has to split this text back into the same number of entries.
-            string str = string.Empty;
+            string houseDays = string.Empty;
             // The bounds come from the array itself rather than from 0 and Length, so the loop
             // covers every element whatever the lower bound is.
             for (int j = this.house[i].HouseDay.GetLowerBound(0);
                 j <= this.house[i].HouseDay.GetUpperBound(0); j++)
             {
-                str += this.house[i].HouseDay[j];
-                if (j < str.Length)
+                houseDays += this.house[i].HouseDay[j];
+                if (j < houseDays.Length)
                 {
-                    str += ",";
+                    houseDays += ",";
                 }
             }
-            EncryptedPlayerPrefs.SetString("HouseDaySave_" + i, str);
+            EncryptedPlayerPrefs.SetString("HouseDaySave_" + i, houseDays);
             // The loan amounts are flattened into text the same way. A house with no loans leaves
-            // str2 empty, so an empty string is what gets saved for it.
-            string str2 = string.Empty;
+            // houseLoans empty, so an empty string is what gets saved for it.
+            string houseLoans = string.Empty;
             for (int k = 0; k < this.house[i].HouseLoanMoney.Count; k++)
             {
-                str2 += this.house[i].HouseLoanMoney[k];
-                if (k < str2.Length)
+                houseLoans += this.house[i].HouseLoanMoney[k];
+                if (k < houseLoans.Length)
                 {
-                    str2 += ",";
+                    houseLoans += ",";
                 }
             }
 
-            EncryptedPlayerPrefs.SetString("HouseLoanMoneySave_" + i, str2);
+            EncryptedPlayerPrefs.SetString("HouseLoanMoneySave_" + i, houseLoans);
         }
 
         // Company keys use the prefix "company" plus the field and the index, such as

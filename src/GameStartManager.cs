@@ -55,13 +55,13 @@ public class GameStartManager : MonoBehaviour
        
         // TextData[40] is the guide line, kept apart from the tip pool.
         GuideLable.GetComponent<UILabel>().text = string.Format("{0}", TextData[40]);
-        // The int overload of Random.Range excludes its maximum, so i2 runs from 1 to 40 and picks
+        // The int overload of Random.Range excludes its maximum, so tip runs from 1 to 40 and picks
         // TextData[0..39]; TextData[40] and [41] are never shown as tips.
-        int i2 = UnityEngine.Random.Range(1, 41);
+        int tip = UnityEngine.Random.Range(1, 41);
         // The start button appears 5 seconds after Start, whatever tip was chosen.
         Invoke("Startbtn",5.0f);
         // Each case n shows TextData[n - 1].
-        switch (i2)
+        switch (tip)
         {
             case 1 :
                 ScriptLable.text = string.Format("{0}", TextData[0]);
