@@ -417,8 +417,8 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
 		
 		IllumiList_Info();
 		
-		// The info panel is rebuilt only when it is already open, so it shows the new percentage
-		// without opening it.
+		// Illumi_Panel toggles, so an open info panel is closed here and the result pop-up shown
+		// above stays over the list.
 		if(IllumiInfo_Panel.activeSelf == true)
 		{
 			
