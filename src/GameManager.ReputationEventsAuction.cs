@@ -886,7 +886,7 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
             chance = UnityEngine.Random.Range(1, 13);
         }
 
-        int b = 1;
+        int houseIndex = 1;
         int grade = gamedata.ReputationGrade;
         // House indices stop at 22, so company grades are treated as grade 22.
         if (grade >= 23)
@@ -897,57 +897,57 @@ public partial class GameManager : Dalronor.EventHandler, IStoreListener
         {
             // Up to grade 7 any house from 1 to the current grade can be offered, e.g. grade 5
             // gives 1 to 5.
-            b = UnityEngine.Random.Range(1, grade + 1);
+            houseIndex = UnityEngine.Random.Range(1, grade + 1);
         }
         if (gamedata.ReputationGrade >= 8)
         {
             // From grade 8 the offer is one of the eight houses ending at the current grade, e.g.
             // grade 10 gives houses 3 to 10, and any company grade gives 15 to 22.
-            b = UnityEngine.Random.Range(grade - 7, grade + 1);
+            houseIndex = UnityEngine.Random.Range(grade - 7, grade + 1);
         }
-        if (b == 21)
+        if (houseIndex == 21)
         {
-            b = UnityEngine.Random.Range(grade - 7, 22);
+            houseIndex = UnityEngine.Random.Range(grade - 7, 22);
         }
-        if (b == 22)
+        if (houseIndex == 22)
         {
-            b = UnityEngine.Random.Range(grade - 7, 23);
+            houseIndex = UnityEngine.Random.Range(grade - 7, 23);
         }
 
         if (chance == 1)
         {
             SoundEffect_Select(15);
             Auction_Btn.SetActive(true);
-            Auction_Btn.transform.FindChild("HouseName_Label").GetComponent<UILabel>().text = house[b].Name;
+            Auction_Btn.transform.FindChild("HouseName_Label").GetComponent<UILabel>().text = house[houseIndex].Name;
             // The auction price is 90% of the house price minus its loan. E.g. Price 1,000,000 and
             // Loan 200,000 give 900,000 - 200,000 = 700,000.
-            Auction_Btn.transform.FindChild("Price_Label").GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(house[b].Price * 0.9M - house[b].Loan));
+            Auction_Btn.transform.FindChild("Price_Label").GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(house[houseIndex].Price * 0.9M - house[houseIndex].Loan));
             // The offered house index is kept as text in this label. It is the only link
             // AuctionEventBtnState has to the offer, so the label must hold a plain integer.
-            Auction_Btn.transform.FindChild("HouseNumProperty").GetComponent<UILabel>().text = Convert.ToString(b);
+            Auction_Btn.transform.FindChild("HouseNumProperty").GetComponent<UILabel>().text = Convert.ToString(houseIndex);
         }
     }
     void AuctionEventBtnState()
     {
         // Convert.ToInt32 throws if the label text is not a number, so this relies on AuctionEvent
         // having filled the label first.
-        int b = Convert.ToInt32(Auction_Btn.transform.FindChild("HouseNumProperty").GetComponent<UILabel>().text);
+        int houseIndex = Convert.ToInt32(Auction_Btn.transform.FindChild("HouseNumProperty").GetComponent<UILabel>().text);
 
         // This must use the same formula as the price shown in AuctionEvent, or the affordable
         // state and the displayed price will disagree.
-        if (gamedata.TotalMoney >= house[b].Price * 0.9M - house[b].Loan)
+        if (gamedata.TotalMoney >= house[houseIndex].Price * 0.9M - house[houseIndex].Loan)
         {
             // The bracketed hex prefix is an NGUI color tag. The brighter green marks an
             // affordable offer.
             Auction_Btn.transform.FindChild("Title_Label").GetComponent<UILabel>().text = string.Format("[A7FF00]{0}", TextData[1014]);
-            Auction_Btn.transform.FindChild("Price_Label").GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(house[b].Price * 0.9M - house[b].Loan));
+            Auction_Btn.transform.FindChild("Price_Label").GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(house[houseIndex].Price * 0.9M - house[houseIndex].Loan));
             // Affordable offers get a full white tint and unaffordable ones a 70% grey.
             Auction_Btn.GetComponent<UIButton>().defaultColor = new Color(1f, 1f, 1f);
         }
         else
         {
             Auction_Btn.transform.FindChild("Title_Label").GetComponent<UILabel>().text = string.Format("[5C8C00]{0}", TextData[1015]);
-            Auction_Btn.transform.FindChild("Price_Label").GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(house[b].Price * 0.9M - house[b].Loan));
+            Auction_Btn.transform.FindChild("Price_Label").GetComponent<UILabel>().text = string.Format("{0} {1}", TextData[4], moneyPrintString(house[houseIndex].Price * 0.9M - house[houseIndex].Loan));
             Auction_Btn.GetComponent<UIButton>().defaultColor = new Color(0.7f, 0.7f, 0.7f);
         }
     }
