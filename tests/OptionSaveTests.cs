@@ -56,6 +56,23 @@ public class OptionSaveTests : PlayTest
 	}
 
 	[Fact]
+	public void AnOlderSaveWithoutTheTextReputationStillLoads()
+	{
+		GameManager game = StartPlay();
+		game.gamedata.TotalMoney = 60000m;
+		foreach (int saveChange in new[] { 1, 0 })
+		{
+			Output.AddRange(Play.Quit());
+			PlayerPrefs.DeleteKey("ReputationS");
+			PlayerPrefs.SetInt("SaveChange", saveChange);
+			PlayerPrefs.Save();
+			game = StartPlay();
+			Assert.Equal(60000m, game.gamedata.TotalMoney);
+			Assert.Equal(0UL, game.gamedata.Reputation);
+		}
+	}
+
+	[Fact]
 	public void ManualCloudSaveShowsItsDateAndLoadsBack()
 	{
 		StartPlay();
