@@ -376,12 +376,6 @@ public partial class GameManager : EventHandler, UnityEngine.Purchasing.IStoreLi
 
         int selectIndex = (6 * countryIndex) - (6 - cityIndex);
 
-
-        if (auto == 1)
-        {
-            countryIndex = coIndex;
-        }
-
         if (country[countryIndex].EstateBuyNum >= country[countryIndex].EstateMaxNum)
         {
             SystemMessage(TextData[3725]);
